@@ -112,6 +112,14 @@ namespace MapUpdater.forms
         }
 
         /// <summary>
+        /// ヘルプボタンを非表示にします（ヘルプURLが無い場合）.
+        /// </summary>
+        public void HideHelpButton()
+        {
+            buttonHelp1.Visible = false;
+        }
+
+        /// <summary>
         /// 更新処理を行う.
         /// </summary>
         /// 処理結果を示す戻り値（0:成功, 1:失敗）

@@ -4,6 +4,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using MapUpdater.common;
+using MapUpdater.define;
 using MapUpdater.forms;
 using MapUpdater.parts;
 
@@ -38,13 +39,13 @@ namespace MapUpdater.screens
 
     SetTitle(false, "アプリのダウンロード");
     textBox1.Text = "" +
-    "最新の地図更新アプリをダウンロードしています。" + Const.cNewLineCode +
-    Const.cNewLineCode +
+    "最新の地図更新アプリをダウンロードしています。" + DefineManager.CRLF +
+    DefineManager.CRLF +
     "ダウンロードが完了すると" +
     "インストールを行います。"; //message
 
     panelGuru1.SetInfomation("" +
-    "ダウンロードは中止できません。" + Const.cNewLineCode +
+    "ダウンロードは中止できません。" + DefineManager.CRLF +
     "しばらくお待ちください。"); //infomation
 
     timer1.Enabled = true;
@@ -74,7 +75,7 @@ namespace MapUpdater.screens
         {
             string url = appSetting._CheckApplicationRes.Result.URL;
             if (url == null)
-                throw new MapUpdaterException(ScreenName.S106);
+                throw new MapUpdaterException(Screens.S106);
 
             UriBuilder _ub = new UriBuilder(url);
             string _fileName = System.IO.Path.GetFileName(url);
@@ -103,7 +104,7 @@ namespace MapUpdater.screens
         }
         catch (Exception)
         {
-            SetNextScreen(ScreenName.S112); //次画面の指定。ダウンロードに失敗しました
+            SetNextScreen(Screens.S112); //次画面の指定。ダウンロードに失敗しました
             timer1.Enabled = false;
         }
 
@@ -119,19 +120,19 @@ namespace MapUpdater.screens
     {
     if (isDone == false)
     {
-    SetNextScreen(ScreenName.S112); //次画面の指定。ダウンロードに失敗しました
+    SetNextScreen(Screens.S112); //次画面の指定。ダウンロードに失敗しました
     timer1.Enabled = false;
     }
     else //終了
     {
     if (isError == true)
     {
-    SetNextScreen(ScreenName.S112); //次画面の指定。ダウンロードに失敗しました
+    SetNextScreen(Screens.S112); //次画面の指定。ダウンロードに失敗しました
     timer1.Enabled = false;
     }
     else
     {
-    SetNextScreen(ScreenName.EXIT); //次画面の指定
+    SetNextScreen(Screens.EXIT); //次画面の指定
     timer1.Enabled = false;
     //ダウンロードしたプログラムのインストールを行います。
     System.Diagnostics.Process.Start(OutputFile);

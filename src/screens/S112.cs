@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MapUpdater.common;
+using MapUpdater.define;
 using MapUpdater.forms;
 using MapUpdater.parts;
 
@@ -21,13 +22,13 @@ namespace MapUpdater.screens
     SetTitle(true, "ご確認ください");
 
     textBox1.Text = "" +
-    "ダウンロードに失敗しました。" + Const.cNewLineCode +
-    Const.cNewLineCode +
-    "インターネットに接続しているか確認してください。" + Const.cNewLineCode +
-    Const.cNewLineCode +
-    "確認後、もう一度ダウンロードしてください。" + Const.cNewLineCode +
-    Const.cNewLineCode +
-    "メッセージコード：" + ScreenName.S112;
+    "ダウンロードに失敗しました。" + DefineManager.CRLF +
+    DefineManager.CRLF +
+    "インターネットに接続しているか確認してください。" + DefineManager.CRLF +
+    DefineManager.CRLF +
+    "確認後、もう一度ダウンロードしてください。" + DefineManager.CRLF +
+    DefineManager.CRLF +
+    "メッセージコード：" + Screens.S112;
     }
 
     /// <summary>
@@ -42,7 +43,7 @@ namespace MapUpdater.screens
     CloseForm();
     }
     else
-    SetNextScreen(ScreenName.EXIT); //次画面の指定
+    SetNextScreen(Screens.EXIT); //次画面の指定
     }
 
     /// <summary>
@@ -57,7 +58,7 @@ namespace MapUpdater.screens
     CloseForm();
     }
     else
-    SetNextScreen(ScreenName.S111); //次画面の指定
+    SetNextScreen(Screens.S111); //次画面の指定
     }
 
     /// <summary>

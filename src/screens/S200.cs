@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MapUpdater.common;
+using MapUpdater.define;
 using MapUpdater.dto;
 using MapUpdater.forms;
 using MapUpdater.parts;
@@ -67,9 +68,9 @@ namespace MapUpdater.screens
                 else
                 {
                     mesS20001 = "SD カードが見つかりません。" ;
-                    mesS20002 = "SD カードからナビゲーション情報を読み込みました。" + Const.cNewLineCode +
+                    mesS20002 = "SD カードからナビゲーション情報を読み込みました。" + DefineManager.CRLF +
                                 "SD カードは絶対に取り出さないでください。";
-                    mesS20003 = "地図更新アプリを終了し、SD カードを取り出して" + Const.cNewLineCode +
+                    mesS20003 = "地図更新アプリを終了し、SD カードを取り出して" + DefineManager.CRLF +
                                 "ナビゲーションをアップデートしてください。";
                 }
             panelInfo1.SetInfomation(mesS20001);
@@ -90,7 +91,7 @@ namespace MapUpdater.screens
                 CloseForm();
             }
             else
-                SetNextScreen(ScreenName.S220); //次画面の指定
+                SetNextScreen(Screens.S220); //次画面の指定
         }
 
         /// <summary>
@@ -105,7 +106,7 @@ namespace MapUpdater.screens
                 CloseForm();
             }
             else
-                SetNextScreen(ScreenName.S210); //次画面の指定
+                SetNextScreen(Screens.S210); //次画面の指定
         }
 
         /// <summary>
@@ -220,34 +221,34 @@ namespace MapUpdater.screens
             }
 
             if (appSetting.ZMapInfoServer == true) {
-                SetNextScreen(ScreenName.S203); //次画面の指定
+                SetNextScreen(Screens.S203); //次画面の指定
                 return;
             }
             if (appSetting.ZMapInfoRead == null) {
-                SetNextScreen(ScreenName.S201); //次画面の指定
+                SetNextScreen(Screens.S201); //次画面の指定
                 return;
             }
 
             if (_bCheckSD == true){
                 string resultText = "INIT";
                 if (appSetting._CompleteNoticeRes.Status.ReturnCode.Length > 0 && appSetting._CompleteNoticeRes.Status.ReturnCode != "e0100000") {
-                    resultText = ScreenName.S600;
-                } else if (appSetting.downloadController != null && appSetting.downloadController.State != ProcessState.Finish) {
+                    resultText = Screens.S600;
+                } else if (appSetting.downloadController != null && appSetting.downloadController.State != DownloadFile.STATE_DONE) {
                     //ダウンロードが完了していない場合はS500のダウンロード状態へ移る
-                    resultText = ScreenName.S500;
+                    resultText = Screens.S500;
                 } else {
-                    if (appSetting._AuthUserRes.Results.ReturnCode == ReturnCode.OK) {
+                    if (appSetting._AuthUserRes.Results.ReturnCode == Define.NC_RTN_SUCCESS) {
                         RequestAPI ap = new RequestAPI();
                         resultText = ap.CheckVersionGetAddInfo();
                         if (resultText == "INIT")
-                            resultText = ScreenName.S400;
+                            resultText = Screens.S400;
                     } else {
-                        resultText = ScreenName.S300;
+                        resultText = Screens.S300;
                     }
                 }
                 SetNextScreen(resultText); //次画面の指定
             } else {
-                SetNextScreen(ScreenName.S202); //次画面の指定
+                SetNextScreen(Screens.S202); //次画面の指定
             }
             this.Cursor = Cursors.Default;
         }
