@@ -707,6 +707,17 @@ namespace MapUpdater.common
             this.UserPass = userPass;
         }
 
+        // 現在のプロキシ設定をS231の入力値にコピーする
+        public void LoadProxyInfoToS231()
+        {
+            this.S231ProxyExistence = this.ProxyExistence;
+            this.S231ProxyURL = this.ProxyURL;
+            this.S231ProxyPort = this.ProxyPort;
+            this.S231UserExistence = this.UserExistence;
+            this.S231UserId = this.UserId;
+            this.S231UserPass = this.UserPass;
+        }
+
         public void RestoreProxyInfo()
         {
             this.ProxyExistence = this.BackProxyExistence;

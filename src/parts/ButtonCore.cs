@@ -112,6 +112,15 @@ namespace MapUpdater.parts
             }
         }
 
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            // ButtonCore_Paint draws the state image, the icon and the text itself. The button's
+            // own drawing would add the icon and the text a second time, centred on each other,
+            // so only the background is painted before it.
+            InvokePaintBackground(this, pevent);
+            ButtonCore_Paint(this, pevent);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -133,7 +142,6 @@ namespace MapUpdater.parts
             this.Margin = new Padding(0);
             this.Size = new Size(96, 54);
             this.UseVisualStyleBackColor = false;
-            this.Paint += new PaintEventHandler(this.ButtonCore_Paint);
             this.MouseDown += new MouseEventHandler(this.ButtonCore_MouseDown);
             this.MouseUp += new MouseEventHandler(this.ButtonCore_MouseUp);
             this.ResumeLayout(false);

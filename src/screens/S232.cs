@@ -20,15 +20,19 @@ namespace MapUpdater.screens
             // is built, so the summary shows what is currently stored.
             if (appSetting.DebugMode)
             {
-                appSetting.S231ProxyExistence = appSetting.ProxyExistence;
-                appSetting.S231ProxyURL = appSetting.ProxyURL;
-                appSetting.S231ProxyPort = appSetting.ProxyPort;
-                appSetting.S231UserExistence = appSetting.UserExistence;
-                appSetting.S231UserId = appSetting.UserId;
-                appSetting.S231UserPass = appSetting.UserPass;
+                appSetting.LoadProxyInfoToS231();
             }
 
-            string strText = "以下の設定情報をシステムに登録します。" + "\r\n";
+            textBox1.Text = "以下の設定情報をシステムに登録します。" + "\r\n" + MakeProxyText();
+        }
+
+        /// <summary>
+        /// S231 の入力内容（S231*）を一覧にした文字列. 現在の設定を表示する S230 も使う.
+        /// </summary>
+        internal static string MakeProxyText()
+        {
+            AppSetting appSetting = AppSetting.Instance;
+            string strText = "";
             strText += "\r\n" + "プロキシ設定：";
             if (appSetting.S231ProxyExistence)
             {
@@ -72,7 +76,7 @@ namespace MapUpdater.screens
                 strText += "（非表示とします）";
             }
 
-            textBox1.Text = strText;
+            return strText;
         }
 
         private void ButtonMiddle1_Click(object sender, EventArgs e)
