@@ -45,7 +45,7 @@ namespace MapUpdater.Tests
         }
 
         // Base64 of a card image ZMapInfo3.dat with the stand-in's unit id at bytes 16..31.
-        private static string Card(int version, string unitId)
+        internal static string Card(int version, string unitId)
         {
             byte[] image = new byte[3072];
             BitConverter.GetBytes(version).CopyTo(image, 0);
@@ -53,22 +53,24 @@ namespace MapUpdater.Tests
             return Convert.ToBase64String(image);
         }
 
-        // Member login as the login screen S300 does it: AuthUser to NaviCafe URL1, reply kept in
-        // _AuthUserRes, whose token CheckVersion then sends.
-        private void Login()
+        // Member login on the login screen S300, with the card image S200 leaves in ZMapInfoRead:
+        // AuthUser to NaviCafe URL1, then CheckVersion and GetAddInfo with the token it gives.
+        internal static string Login(string password, string card)
         {
-            AuthUserReq req = new AuthUserReq { Version = "1", ClientType = setting.ClientType, AuthId = "user@example.com", AuthPass = "password" };
-            string reply = HttpUtil.DoRequest(setting._GetDefineRes.Result.NaviCafe.URL1, req.MakeRequestJson(), "application/json; Charset=UTF-8", "POST");
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(JsonUtil.JsonToXml(reply, "AuthUser"));
-            setting._AuthUserRes = new AuthUserRes();
-            setting._AuthUserRes.ReadXml(doc);
-            Assert.Equal("INIT", TransitionScreen.GetNextScreenNC2(setting._AuthUserRes.Status, setting._AuthUserRes.Results.ReturnCode));
+            AppSetting.Instance.ZMapInfoRead = card;
+            using (S300 s300 = new S300())
+            {
+                s300.Show();
+                s300.Controls.Find("textBox2", true)[0].Text = "user@example.com";
+                s300.Controls.Find("textBox3", true)[0].Text = password;
+                ((Button)s300.Controls.Find("buttonMiddle2", true)[0]).PerformClick();
+                return s300.GetNextScreen();
+            }
         }
 
         // As MainForm runs a screen: shown on the UI thread, Execute on a pool thread, then the
         // next screen polled.
-        private static string RunScreen(FormBase screen, Func<int> execute)
+        internal static string RunScreen(FormBase screen, Func<int> execute)
         {
             screen.Show();
             Task.Run(execute);
@@ -76,7 +78,7 @@ namespace MapUpdater.Tests
         }
 
         // Polls while the UI thread pumps its messages (Execute reports through Invoke).
-        private static T WaitFor<T>(Func<T> poll, T pending)
+        internal static T WaitFor<T>(Func<T> poll, T pending)
         {
             Stopwatch watch = Stopwatch.StartNew();
             T value;
@@ -119,32 +121,34 @@ namespace MapUpdater.Tests
             Assert.Equal(app.MD5, Md5(installer), true);
         }
 
-        [Theory]
-        [InlineData(false, 0x03000000, "S308", "e0119104")]   // no member login: no token
-        [InlineData(true, 0x02000000, "S305", "e0119001")]    // not a card image of this kind
-        public void CheckVersionRefusesTheCard(bool login, int version, string screen, string code)
-        {
-            setting._AuthUserRes = new AuthUserRes();
-            if (login)
-            {
-                Login();
-            }
-            setting.ZMapInfoRead = Card(version, "MU-TEST-0001");
-
-            Assert.Equal(screen, new RequestAPI().CheckVersionGetAddInfo());
-            Assert.Equal(code, setting.ErrorCode);
-        }
-
         [Fact]
-        public void CheckVersionAndGetAddInfoGiveTheUnitsUpdate()
+        public void CheckVersionWithoutLoginAsksForIt()
         {
-            Login();
+            // Home (S200) calls CheckVersion directly once a login of this run has succeeded; a
+            // token the server does not know is refused as a login time-out.
+            setting._AuthUserRes = new AuthUserRes();
             setting.ZMapInfoRead = Card(0x03000000, "MU-TEST-0001");
 
-            Assert.Equal("INIT", new RequestAPI().CheckVersionGetAddInfo());
-            Assert.Equal("ABC0001123456", setting._CheckVersionRes.Result.NaviID);
-            Assert.Equal(6, setting._CheckVersionRes.GetDisplayPattern());
-            Assert.EndsWith("/Navinavi_Updater.xml", setting._GetAddInfoRes.Result.URL1);
+            Assert.Equal("S308", new RequestAPI().CheckVersionGetAddInfo());
+            Assert.Equal("e0119104", setting.ErrorCode);
+        }
+
+        [Theory]
+        [InlineData("password", 0x03000000, "S400", "")]
+        [InlineData("wrong", 0x03000000, "S301", "N9201")]      // login refused
+        [InlineData("password", 0x02000000, "S305", "e0119001")] // not a card image of this kind
+        public void LoginChecksTheMemberThenTheCard(string password, int version, string screen, string code)
+        {
+            Assert.Equal(screen, Login(password, Card(version, "MU-TEST-0001")));
+            Assert.Equal(code, setting.ErrorCode);
+            Assert.Equal(screen != "S301", setting._AuthUserRes.Results.UserToken.Length > 0);
+            if (screen == "S400")
+            {
+                Assert.Equal("ABC0001123456", setting._CheckVersionRes.Result.NaviID);
+                Assert.Equal(6, setting._CheckVersionRes.GetDisplayPattern());
+                Assert.EndsWith("/Navinavi_Updater.xml", setting._GetAddInfoRes.Result.URL1);
+                Assert.Equal("user@example.com", setting.NavicafeUser);
+            }
         }
 
         [Theory]
@@ -152,9 +156,7 @@ namespace MapUpdater.Tests
         [InlineData(false, DownloadFile.STATE_ERROR)]   // MD5 mismatch: error, file removed
         public void DownloadsTheMapFileToTheCard(bool rightMd5, int state)
         {
-            Login();
-            setting.ZMapInfoRead = Card(0x03000000, "MU-TEST-0001");
-            Assert.Equal("INIT", new RequestAPI().CheckVersionGetAddInfo());
+            Assert.Equal("S400", Login("password", Card(0x03000000, "MU-TEST-0001")));
             CheckVersionRes.XGroupN group = setting._CheckVersionRes.Result.NewMap.NotRight.GroupN[0];
             string md5 = rightMd5 ? group.MD5 : new string('0', 32);
             string file = Path.Combine(dir, group.FileName);
