@@ -54,8 +54,11 @@ namespace MapUpdater.common
 								downloadClient.DownloadProgressChanged += DownloadClient_DownloadProgressChanged;
 								downloadClient.DownloadFileCompleted += DownloadClient_DownloadFileCompleted;
 						}
-						downloadClient.DownloadFileAsync(URL, OutputFile, FileSize);
+						// Set before the start: a short file can finish on another thread before
+						// DownloadFileAsync returns, and its done or error state must not be
+						// overwritten afterwards.
 						isState = STATE_DOWNLOAD;
+						downloadClient.DownloadFileAsync(URL, OutputFile, FileSize);
 				}
 				private void DownloadClient_DownloadProgressChanged(object sender, EventArgs e)
 				{
