@@ -178,5 +178,39 @@ namespace MapUpdater.Tests
                 Assert.Equal(group.MD5, Md5(file), true);
             }
         }
+
+        [Fact]
+        public void SelectionThenCompletionNoticeRewritesTheCard()
+        {
+            // A card as Home (S200) finds it: the image and the run's SDMedia.xml beside it.
+            setting.ZMapInfoPath = Path.Combine(dir, "ZMapInfo3.dat");
+            setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
+            File.WriteAllBytes(setting.ZMapInfoPath, Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001")));
+            Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
+            setting._CompleteNoticeRes = new CompleteNoticeRes();
+            Assert.Equal("S400", Login("password", Convert.ToBase64String(File.ReadAllBytes(setting.ZMapInfoPath))));
+
+            // Update selection: the partial update tab, then 更新ファイルダウンロード (UpdateZMapInfo).
+            using (S400 s400 = new S400())
+            {
+                s400.Show();
+                ((TabControl)s400.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+                ((Button)s400.Controls.Find("buttonMiddle2", true)[0]).PerformClick();
+                Assert.Equal("S500", s400.GetNextScreen());
+            }
+
+            // Completion (after S500's download): CompleteNotice, then the server's image on the card.
+            using (S600 s600 = new S600())
+            {
+                s600.Show();
+                Task.Run(s600.Execute);
+                // The timer removes SDMedia.xml once the notice succeeded and the card was written.
+                Assert.False(WaitFor(() => File.Exists(setting.SDMediaPath), true));
+                Assert.Equal("INIT", s600.GetNextScreen());
+            }
+            byte[] card = File.ReadAllBytes(setting.ZMapInfoPath);
+            Assert.Equal(3072, card.Length);
+            Assert.Equal(0xCCCC, BitConverter.ToUInt16(card, 6));
+        }
     }
 }
