@@ -80,5 +80,24 @@ namespace MapUpdater.Tests
                 setting.ProxyExistence = false;
             }
         }
+
+        [Fact]
+        public void WithoutTheServerStartUpOffersTheProxySettings()
+        {
+            setting.ReplaceURL = "http://127.0.0.1:1/api/GetDefine";   // nothing answers there
+            try
+            {
+                MainForm main = new MainForm();
+                main.Show();
+                Click(Screen("S104"), "buttonMiddle2");   // プロキシ設定
+                Click(Screen("S230"), "buttonMiddle1");   // 戻る: PREV, which before Home is S100
+                Click(Screen("S104"), "buttonMiddle1");   // 終了: EXIT
+                RunUntilExit(main);
+            }
+            finally
+            {
+                setting.ReplaceURL = "";
+            }
+        }
     }
 }
