@@ -151,6 +151,20 @@ namespace MapUpdater.Tests
             }
         }
 
+        [Fact]
+        public void NewNaviRegistrationNeedsTheCardImage()
+        {
+            // 新規ナビ追加登録 on S300 sends GetURL with the card image; without one it is refused.
+            setting.ZMapInfoRead = null;
+            using (S300 s300 = new S300())
+            {
+                s300.Show();
+                ((Button)s300.Controls.Find("buttonLong1", true)[0]).PerformClick();
+                Assert.Equal("S305", s300.GetNextScreen());
+            }
+            Assert.Equal("Z9001", setting.ErrorCode);
+        }
+
         [Theory]
         [InlineData(true, DownloadFile.STATE_DONE)]
         [InlineData(false, DownloadFile.STATE_ERROR)]   // MD5 mismatch: error, file removed
