@@ -4,11 +4,11 @@ using System.Windows.Forms;
 namespace MapUpdater.parts
 {
     /// <summary>
-    /// 処理中の誘導表示. 文字は内側のラベルに出す.
+    /// 処理中の誘導表示. 文字は内側のラベルに出す（回線速度の PanelSpeed も同じ作り）.
     /// </summary>
     public class PanelGuru : UserControl
     {
-        private readonly Label label1 = new Label();
+        protected readonly Label label1 = new Label();
 
         public PanelGuru() : base()
         {

@@ -26,11 +26,6 @@ namespace MapUpdater.Tests
             return form;
         }
 
-        private static void Click(Form form, string button)
-        {
-            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
-        }
-
         private static void RunUntilExit(MainForm main)
         {
             Assert.True(ServerJobTests.WaitFor(() => main.IsDisposed, false));
@@ -41,12 +36,12 @@ namespace MapUpdater.Tests
         {
             MainForm main = new MainForm();
             main.Show();
-            Click(Screen("S200"), "buttonLong1");     // 設定
-            Click(Screen("S220"), "buttonMiddle2");   // プロキシ設定
-            Click(Screen("S230"), "buttonMiddle1");   // 戻る: PREV, which after Home is S220
-            Click(Screen("S220"), "buttonMiddle1");   // ホームに戻る
-            Click(Screen("S200"), "buttonMiddle1");   // 終了
-            Click(Screen("S210"), "buttonLong1");     // 終了: EXIT
+            ServerJobTests.Click(Screen("S200"), "buttonLong1");     // 設定
+            ServerJobTests.Click(Screen("S220"), "buttonMiddle2");   // プロキシ設定
+            ServerJobTests.Click(Screen("S230"), "buttonMiddle1");   // 戻る: PREV, which after Home is S220
+            ServerJobTests.Click(Screen("S220"), "buttonMiddle1");   // ホームに戻る
+            ServerJobTests.Click(Screen("S200"), "buttonMiddle1");   // 終了
+            ServerJobTests.Click(Screen("S210"), "buttonLong1");     // 終了: EXIT
             RunUntilExit(main);
         }
 
@@ -58,14 +53,14 @@ namespace MapUpdater.Tests
             {
                 MainForm main = new MainForm();
                 main.Show();
-                Click(Screen("S230"), "buttonMiddle2");   // 変更
+                ServerJobTests.Click(Screen("S230"), "buttonMiddle2");   // 変更
                 Form input = Screen("S231");
                 ((CheckBox)input.Controls.Find("checkBox1", true)[0]).Checked = true;
                 input.Controls.Find("textBox1", true)[0].Text = "127.0.0.1";
                 input.Controls.Find("textBox2", true)[0].Text = "8780";   // the stand-in answers as a proxy too
-                Click(input, "buttonMiddle2");            // 次へ
-                Click(Screen("S232"), "buttonMiddle2");   // 次へ: GetDefine through the proxy
-                Click(Screen("S234"), "buttonLong1");     // 終了: EXIT writes the settings
+                ServerJobTests.Click(input, "buttonMiddle2");            // 次へ
+                ServerJobTests.Click(Screen("S232"), "buttonMiddle2");   // 次へ: GetDefine through the proxy
+                ServerJobTests.Click(Screen("S234"), "buttonLong1");     // 終了: EXIT writes the settings
                 RunUntilExit(main);
 
                 XmlDocument saved = new XmlDocument();
@@ -89,9 +84,9 @@ namespace MapUpdater.Tests
             {
                 MainForm main = new MainForm();
                 main.Show();
-                Click(Screen("S104"), "buttonMiddle2");   // プロキシ設定
-                Click(Screen("S230"), "buttonMiddle1");   // 戻る: PREV, which before Home is S100
-                Click(Screen("S104"), "buttonMiddle1");   // 終了: EXIT
+                ServerJobTests.Click(Screen("S104"), "buttonMiddle2");   // プロキシ設定
+                ServerJobTests.Click(Screen("S230"), "buttonMiddle1");   // 戻る: PREV, which before Home is S100
+                ServerJobTests.Click(Screen("S104"), "buttonMiddle1");   // 終了: EXIT
                 RunUntilExit(main);
             }
             finally

@@ -63,9 +63,15 @@ namespace MapUpdater.Tests
                 s300.Show();
                 s300.Controls.Find("textBox2", true)[0].Text = "user@example.com";
                 s300.Controls.Find("textBox3", true)[0].Text = password;
-                ((Button)s300.Controls.Find("buttonMiddle2", true)[0]).PerformClick();
+                Click(s300, "buttonMiddle2");
                 return s300.GetNextScreen();
             }
+        }
+
+        // Clicks one of a shown screen's buttons, as the user does.
+        internal static void Click(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
         }
 
         // As MainForm runs a screen: shown on the UI thread, Execute on a pool thread, then the
@@ -159,7 +165,7 @@ namespace MapUpdater.Tests
             using (S300 s300 = new S300())
             {
                 s300.Show();
-                ((Button)s300.Controls.Find("buttonLong1", true)[0]).PerformClick();
+                Click(s300, "buttonLong1");
                 Assert.Equal("S305", s300.GetNextScreen());
             }
             Assert.Equal("Z9001", setting.ErrorCode);
@@ -209,7 +215,7 @@ namespace MapUpdater.Tests
             {
                 s400.Show();
                 ((TabControl)s400.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
-                ((Button)s400.Controls.Find("buttonMiddle2", true)[0]).PerformClick();
+                Click(s400, "buttonMiddle2");
                 Assert.Equal("S500", s400.GetNextScreen());
             }
 
