@@ -95,7 +95,10 @@ namespace MapUpdater.parts
                 {
                     float textPosX = (this.ClientSize.Width - textSize.Width) / 2;
                     float textPosY = (this.ClientSize.Height - textSize.Height) / 2;
-                    e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textPosX, textPosY);
+                    using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    {
+                        e.Graphics.DrawString(this.Text, this.Font, brush, textPosX, textPosY);
+                    }
                 }
                 else
                 {
@@ -107,7 +110,10 @@ namespace MapUpdater.parts
                     float textPosX = imagePosX + this.Image.Size.Width + 4;
                     float textPosY = (this.ClientSize.Height - textSize.Height) / 2;
                     e.Graphics.DrawImage(this.Image, new PointF(imagePosX, imagePosY));
-                    e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textPosX, textPosY);
+                    using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    {
+                        e.Graphics.DrawString(this.Text, this.Font, brush, textPosX, textPosY);
+                    }
                 }
             }
         }
