@@ -96,6 +96,9 @@ namespace MapUpdater.common
                                     readData += length;
                                 } while (length > 0);
                                 fileStream.Write(buffer, 0, buffer.Length);
+                                // The whole buffer is written, as the unbuffered write needs a
+                                // sector-aligned length, then its unread tail is cut off again.
+                                fileStream.SetLength(fileStream.Length - buffer.Length + readData);
                                 // The next start offset follows what is actually on disk.
                                 dlSize = fileStream.Length;
                                 OnDownloadProgressChanged(new HttpClientEventArgs() { BytesReceived = dlSize });
@@ -122,6 +125,12 @@ namespace MapUpdater.common
                 {
                     OnDownloadFileCompleted(new HttpClientEventArgs() { Error = ex });
                     return;
+                }
+                finally
+                {
+                    // Released on every path, so the connection goes back to the pool.
+                    httpResponseMessage?.Dispose();
+                    httpRequestMessage?.Dispose();
                 }
             } while (!dlStop);
             // Cancelled is true only after CancelAsync. A normal finish reports neither cancel nor

@@ -47,10 +47,13 @@ namespace MapUpdater.common
 
                 do
                 {
-                    // Counts double quotes not preceded by a backslash; while the count is odd the
-                    // scan is inside a string, and brackets and commas there do not break lines.
-                    // The test starts at index 1, so a quote at index 0 is never counted.
-                    if (strposi > 0 && j[strposi] == '"' && j[strposi - 1] != '\\')
+                    // Counts double quotes not escaped by an odd run of backslashes; while the
+                    // count is odd the scan is inside a string, and brackets and commas there do
+                    // not break lines. The test starts at index 1, so a quote at index 0 is never
+                    // counted.
+                    int backslashes = 0;
+                    while (strposi > backslashes && j[strposi - 1 - backslashes] == '\\') backslashes++;
+                    if (strposi > 0 && j[strposi] == '"' && backslashes % 2 == 0)
                     {
                         check++;
                     }
@@ -165,7 +168,13 @@ namespace MapUpdater.common
                 // skipped, which includes whitespace between tokens.
                 for (int i = 0; i < source.Length; i++)
                 {
-                    if (source[i] == '"')
+                    // Inside a string an escaped double quote or backslash is kept as that
+                    // character; other escapes such as \n are kept as written.
+                    if (zhuangtai && !valueZhuangtai && source[i] == '\\' && i + 1 < source.Length && (source[i + 1] == '"' || source[i + 1] == '\\'))
+                    {
+                        valueBuf.Append(source[++i]);
+                    }
+                    else if (source[i] == '"')
                     {
                         if (!zhuangtai)
                         {
@@ -181,10 +190,12 @@ namespace MapUpdater.common
 
                     else
                     {
-                        // A digit outside a string starts an unquoted number; the first non-digit
-                        // ends it and is then handled as a delimiter, so "n":12, stores 12 in the
-                        // n element.
-                        if (!zhuangtai && Char.IsNumber(source[i]))
+                        // A digit or minus sign outside a string starts an unquoted number, and t
+                        // or f starts true or false. The run takes letters, digits, '.', '+' and
+                        // '-'; the first other character ends it and is then handled as a
+                        // delimiter, so "n":-1.5, stores -1.5 in the n element. null stays an
+                        // empty element.
+                        if (!zhuangtai && (Char.IsNumber(source[i]) || source[i] == '-' || source[i] == 't' || source[i] == 'f'))
                         {
                             valueZhuangtai = true;
                             zhuangtai = true;
@@ -192,7 +203,7 @@ namespace MapUpdater.common
 
                         if (zhuangtai)
                         {
-                            if (valueZhuangtai && !Char.IsNumber(source[i]))
+                            if (valueZhuangtai && !(Char.IsLetterOrDigit(source[i]) || source[i] == '.' || source[i] == '+' || source[i] == '-'))
                             {
                                 valueZhuangtai = false;
                                 zhuangtai = false;
@@ -212,7 +223,9 @@ namespace MapUpdater.common
                                 //json的key开始
                                 case '{':
                                     zhuangtai2 = false;
-                                    if (formerName.Count > 0)
+                                    // An object that is a key's value (nodeName set by ':') is
+                                    // not an array item and goes into the key's own element.
+                                    if (formerName.Count > 0 && string.IsNullOrEmpty(nodeName))
                                     {
                                         //if(status)则不去除，如果不是二重括弧，则需要去除 [ ] 
                                         if (deleteFlag)
@@ -254,6 +267,8 @@ namespace MapUpdater.common
                                     // element up to the document itself.
                                     xnode = xnode.ParentNode;
                                     zhuangtai2 = false;
+                                    // The next '{' after a closed object is an array item again.
+                                    nodeName = "";
 
                                     break;
 
@@ -455,12 +470,12 @@ namespace MapUpdater.common
                     {
                         if (kv.Value.Count > 1)
                         {
-                            sbJson.Append("\"" + xn.InnerText + "\"");
+                            sbJson.Append("\"" + EscapeJson(xn.InnerText) + "\"");
                         }
                         else
                         {
                             sbJson.Append("\"" + xn.Name + "\":");
-                            sbJson.Append("\"" + xn.InnerText + "\"");
+                            sbJson.Append("\"" + EscapeJson(xn.InnerText) + "\"");
                         }
                     }
                     else if (childNodes.Count == 0)
@@ -510,6 +525,14 @@ namespace MapUpdater.common
             }
 
             return sbJson.ToString();
+        }
+
+        /// <summary>
+        /// Escapes a text value for a JSON string: backslash, double quote, CR, LF and tab.
+        /// </summary>
+        public static string EscapeJson(string text)
+        {
+            return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t");
         }
     }
 }

@@ -63,11 +63,11 @@ namespace MapUpdater.dto
             StringBuilder wksb = new StringBuilder();
             wksb.Append("{");
             // Version and ClientType are written without quotes, so each must already be a JSON
-            // literal such as a number. AuthId and AuthPass are quoted.
+            // literal such as a number. AuthId and AuthPass are quoted and escaped.
             wksb.Append("\"Version\":" + this.Version + ",");
             wksb.Append("\"ClientType\":" + this.ClientType + ",");
-            wksb.Append("\"AuthId\":" + "\"" + this.AuthId + "\"" + ",");
-            wksb.Append("\"AuthPass\":" + "\"" + this.AuthPass + "\"");
+            wksb.Append("\"AuthId\":" + "\"" + JsonUtil.EscapeJson(this.AuthId) + "\"" + ",");
+            wksb.Append("\"AuthPass\":" + "\"" + JsonUtil.EscapeJson(this.AuthPass) + "\"");
             wksb.Append("}");
             // StrXML holds the XML form of the request, with root AuthUser, even when JSON is what
             // gets sent.

@@ -95,10 +95,10 @@ namespace MapUpdater.dto
 
                             // Both checks use exact string equality. GetMD5 gives uppercase hex
                             // with no separators, so the record must use the same form; for
-                            // example, bytes 0A FF give "0AFF". Any read or parse failure returns
-                            // false.
+                            // example, bytes 0A FF give "0AFF". Any read or parse failure, the
+                            // map file's included, returns false.
                             string md5 = GetMD5(sZMapPath);
-                            if (strGuid == sGuid && strMd5 == md5)
+                            if (strGuid == sGuid && md5 != "" && strMd5 == md5)
                             {
                                 Check = true;
                             }
@@ -168,6 +168,11 @@ namespace MapUpdater.dto
 
                 //MD5
                 string hashmd5 = GetMD5(sZMapPath);
+                // A map file that cannot be read gives no record.
+                if (hashmd5 == "")
+                {
+                    return Create;
+                }
                 ele = XmlUtil.CreateElement(doc, "MD5", hashmd5);
                 eleDocRoot.AppendChild(ele);
 

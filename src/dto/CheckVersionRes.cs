@@ -295,7 +295,7 @@ namespace MapUpdater.dto
                 // Only the first group whose Name equals the code counts. A group is still
                 // reported as found (true) when its detail state is outside the accepted set; the
                 // serial then stays as dashes.
-                for (int i = 0; i < Result.NewMap.NotRight.Count; i++)
+                for (int i = 0; i < Result.NewMap.NotRight.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、地図通番、地域状態を取得、ループを抜ける
                     if (Result.NewMap.NotRight.GroupN[i].Name == group)
@@ -333,7 +333,7 @@ namespace MapUpdater.dto
             if (group == (CV_SEARCH_GR103))
             {
                 //東北の場合には、東北地図の包含有無を検索する
-                for (int i = 0; i < Result.NewMap.NotRight.Count; i++)
+                for (int i = 0; i < Result.NewMap.NotRight.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、東北地図包含ありとしてループを抜ける
                     if (Result.NewMap.NotRight.GroupN[i].Name == group)
@@ -371,7 +371,7 @@ namespace MapUpdater.dto
             {
                 // First group with a matching name wins; a match with a detail outside the
                 // accepted set still returns true with the dash serial.
-                for (int i = 0; i < Result.NewMap.UseRight.Count; i++)
+                for (int i = 0; i < Result.NewMap.UseRight.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、地図通番、地域状態を取得、ループを抜ける
                     if (Result.NewMap.UseRight.GroupN[i].Name == group)
@@ -406,7 +406,7 @@ namespace MapUpdater.dto
             if (group == (CV_SEARCH_GR103))
             {
                 //東北の場合には、東北地図の包含有無を検索する
-                for (int i = 0; i < Result.NewMap.UseRight.Count; i++)
+                for (int i = 0; i < Result.NewMap.UseRight.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、東北地図包含ありとしてループを抜ける
                     if (Result.NewMap.UseRight.GroupN[i].Name == group)
@@ -442,7 +442,7 @@ namespace MapUpdater.dto
             {
                 // First group with a matching name wins; a match with a detail outside the
                 // accepted set still returns true with the dash serial.
-                for (int i = 0; i < Result.NewMap.NotGR003.Count; i++)
+                for (int i = 0; i < Result.NewMap.NotGR003.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、地図通番、地域状態を取得、ループを抜ける
                     if (Result.NewMap.NotGR003.GroupN[i].Name == group)
@@ -477,7 +477,7 @@ namespace MapUpdater.dto
             if (group == (CV_SEARCH_GR103))
             {
                 //東北の場合には、東北地図の包含有無を検索する
-                for (int i = 0; i < Result.NewMap.NotGR003.Count; i++)
+                for (int i = 0; i < Result.NewMap.NotGR003.GroupN.Count; i++)
                 {
                     //サーバ応答の地域名と同じなら、東北地図包含ありとしてループを抜ける
                     if (Result.NewMap.NotGR003.GroupN[i].Name == group)
@@ -541,7 +541,7 @@ namespace MapUpdater.dto
             {
                 // Uses the same five accepted detail states as the serial search, so the size
                 // matches the groups that get a serial.
-                for (int j = 0; j < Result.NewMap.NotRight.Count; ++j)
+                for (int j = 0; j < Result.NewMap.NotRight.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
@@ -595,7 +595,7 @@ namespace MapUpdater.dto
             // when this state is not "11".
             if (Result.NewMap.UseRight.MapState == "11")
             {
-                for (int j = 0; j < Result.NewMap.UseRight.Count; ++j)
+                for (int j = 0; j < Result.NewMap.UseRight.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
@@ -644,7 +644,7 @@ namespace MapUpdater.dto
             // when this state is not "11".
             if (Result.NewMap.NotGR003.MapState == "11")
             {
-                for (int j = 0; j < Result.NewMap.NotGR003.Count; ++j)
+                for (int j = 0; j < Result.NewMap.NotGR003.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
@@ -725,7 +725,7 @@ namespace MapUpdater.dto
             // still runs.
             if (Result.NewMap.NotRight.MapState == "11")
             {
-                for (int j = 0; j < Result.NewMap.NotRight.Count; ++j)
+                for (int j = 0; j < Result.NewMap.NotRight.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
@@ -774,7 +774,7 @@ namespace MapUpdater.dto
 
             if (Result.NewMap.UseRight.MapState == "11")
             {
-                for (int j = 0; j < Result.NewMap.UseRight.Count; ++j)
+                for (int j = 0; j < Result.NewMap.UseRight.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
@@ -821,7 +821,7 @@ namespace MapUpdater.dto
 
             if (Result.NewMap.NotGR003.MapState == "11")
             {
-                for (int j = 0; j < Result.NewMap.NotGR003.Count; ++j)
+                for (int j = 0; j < Result.NewMap.NotGR003.GroupN.Count; ++j)
                 {
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)

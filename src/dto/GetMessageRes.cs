@@ -228,7 +228,7 @@ namespace MapUpdater.dto
             bool result = false;
             if (this.Status.ReturnCode == "e0100000")
             {
-                for (int i = 0; i < this.Result.Count; i++)
+                for (int i = 0; i < this.Result.XMessage.Count; i++)
                 {
                     if (this.Result.XMessage[i].MessageNo == sMsgNo)
                     {

@@ -153,7 +153,10 @@ namespace MapUpdater.screens
     try
     {
     if (((HttpClientEventArgs)e).Cancelled == true)
+    {
     isDone = true;
+    isError = true;
+    }
     else if (((HttpClientEventArgs)e).Error != null)
     {
     isDone = true;

@@ -119,8 +119,8 @@ namespace MapUpdater.screens
         {
             bool retVal = false;
 
-            // Only the third attempt can set the result. Its reply code must start with e01 and be
-            // longer than three characters (e01xx passes, e01 alone does not). Earlier replies and
+            // Up to three attempts; the first whose reply code starts with e01 and is longer than
+            // three characters (e01xx passes, e01 alone does not) ends the check. Other replies and
             // any exception just move on to the next attempt.
             for (int i = 0; i < 3; i++)
             {
@@ -141,8 +141,8 @@ namespace MapUpdater.screens
 
                     if (dtGetDefineRes.Status.ReturnCode.Length > 3 && dtGetDefineRes.Status.ReturnCode.Substring(0, 3) == "e01")
                     {
-                        if (i == 2)
-                            retVal = true;
+                        retVal = true;
+                        break;
                     }
                 }
                 catch (Exception)

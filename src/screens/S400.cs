@@ -1652,10 +1652,9 @@ namespace MapUpdater.screens
                     this.toolTipLarge1.SetToolTip(tabControl1, sMsg40003);
                 }
                 // ソフトウェア
-                else if( DispPattern == 4 && iTabIndex == 1 )
+                else if( DispPattern == 3 && iTabIndex == 2 || DispPattern == 4 && iTabIndex == 1 )
                 {
-                    // Pattern 3's software page at index 2 matches no branch, so its tooltip keeps
-                    // the previous text.
+                    // The software page is at index 2 for pattern 3 and at index 1 for pattern 4.
                     this.toolTipLarge1.SetToolTip(tabControl1, sMsg40004);
                 }
             }

@@ -335,6 +335,8 @@ namespace MapUpdater.screens
 				}
 				catch (Exception)
 				{
+					// No download could start: the same screen as the other failures.
+					base.SetNextScreen("S504");
 				}
 			}
 			return 0;
@@ -352,7 +354,7 @@ namespace MapUpdater.screens
 				List<DownloadFile> list = new List<DownloadFile>();
 				if (this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.Download == "1")
 				{
-					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.Count; i++)
+					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.GroupN.Count; i++)
 					{
 						// Only groups flagged with Download "1" are read, and within them only
 						// entries whose MapStateDetail is 02, 04, 06, 12 or 22.
@@ -383,7 +385,7 @@ namespace MapUpdater.screens
 				}
 				if (this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.Download == "1")
 				{
-					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.Count; i++)
+					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN.Count; i++)
 					{
 						if (this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MapStateDetail == "02" || this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MapStateDetail == "04" || this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MapStateDetail == "06" || this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MapStateDetail == "12" || this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MapStateDetail == "22")
 						{
@@ -409,7 +411,7 @@ namespace MapUpdater.screens
 				}
 				if (this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.Download == "1")
 				{
-					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.Count; i++)
+					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN.Count; i++)
 					{
 						if (this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MapStateDetail == "02" || this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MapStateDetail == "04" || this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MapStateDetail == "06" || this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MapStateDetail == "12" || this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MapStateDetail == "22")
 						{
@@ -437,7 +439,7 @@ namespace MapUpdater.screens
 				// FileStateDetail is "02".
 				if (this.appSetting._UpdateZMapInfoReq.NewFile.FileState == "11")
 				{
-					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewFile.Count; i++)
+					for (int i = 0; i < this.appSetting._UpdateZMapInfoReq.NewFile.FileN.Count; i++)
 					{
 						if (this.appSetting._UpdateZMapInfoReq.NewFile.FileN[i].FileStateDetail == "02")
 						{

@@ -184,10 +184,10 @@ namespace MapUpdater.screens
                         // 更新されたZMapInfo.xmlのファイルを復元する
                         byte[] convertZipFile = Convert.FromBase64String( appSetting._UpdateZMapInfoRes.Result.ZMapInfo.ZMapInfoFile );
                         var convertOriginationalLength = convertZipFile.Length;
-                        // Pads with zeros to 1,048,576 bytes so the unbuffered write has a
-                        // sector-aligned length. For example, 300,000 decoded bytes are written as
-                        // 1,048,576.
-                        Array.Resize( ref convertZipFile, 1024 * 1024 );//1MB = 1024 * 1024
+                        // Pads with zeros to a multiple of 1,048,576 bytes so the unbuffered write
+                        // has a sector-aligned length. For example, 300,000 decoded bytes are
+                        // written as 1,048,576.
+                        Array.Resize( ref convertZipFile, ( convertOriginationalLength + 1024 * 1024 - 1 ) / ( 1024 * 1024 ) * ( 1024 * 1024 ) );//1MB = 1024 * 1024
                         var options = FileOptions.WriteThrough | FileFlagNoBuffering;
                         using ( var stream = new FileStream( appSetting.ZMapInfoPath, FileMode.Create, FileAccess.Write, FileShare.None, 1024 * 1024, options ) )
                         {
@@ -206,6 +206,12 @@ namespace MapUpdater.screens
                     }
                     catch ( Exception )
                     {
+                        // 退避したファイルを元に戻す
+                        if ( File.Exists( Backup ) )
+                        {
+                            File.Delete( appSetting.ZMapInfoPath );
+                            File.Move( Backup, appSetting.ZMapInfoPath );
+                        }
                         // Backup stays set, so the timer never reports completion after this
                         // failure.
                         throw new MapUpdaterException( "S604" );

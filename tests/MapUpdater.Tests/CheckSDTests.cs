@@ -63,5 +63,19 @@ namespace MapUpdater.Tests
             WriteImage(3072, 0x03000000, 0xCCCC);
             Assert.False(cs.CheckXml(xml, "guid-1", image));
         }
+
+        [Fact]
+        public void NoRecordIsMadeOrMatchedWithoutTheImage()
+        {
+            string image = Path.Combine(dir, "ZMapInfo3.dat");
+            string xml = Path.Combine(dir, "SDMedia.xml");
+            CheckSD cs = new CheckSD();
+
+            Assert.False(cs.CreateXml(xml, "guid-1", image));
+            Assert.False(File.Exists(xml));
+
+            File.WriteAllText(xml, "<SDMediaXml><GUID>guid-1</GUID></SDMediaXml>");
+            Assert.False(cs.CheckXml(xml, "guid-1", image));
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
@@ -32,6 +33,7 @@ namespace MapUpdater.Tests
 
         private readonly AppSetting setting = TestSettings.EnsureInitialized();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "serverjob-" + Guid.NewGuid().ToString("N"));
+        private readonly string startDirectory = Environment.CurrentDirectory;
 
         public ServerJobTests()
         {
@@ -41,6 +43,7 @@ namespace MapUpdater.Tests
 
         public void Dispose()
         {
+            Environment.CurrentDirectory = startDirectory;
             Directory.Delete(dir, true);
         }
 
@@ -182,10 +185,8 @@ namespace MapUpdater.Tests
             string file = Path.Combine(dir, group.FileName);
 
             // As S500: one DownloadFile per group, old files removed, Start on Execute's pool thread.
-            DownloadController controller = new DownloadController(new List<DownloadFile>
-            {
-                new DownloadFile(new UriBuilder(group.URL).Uri, file, long.Parse(group.FileSize), md5)
-            });
+            DownloadFile download = new DownloadFile(new UriBuilder(group.URL).Uri, file, long.Parse(group.FileSize), md5);
+            DownloadController controller = new DownloadController(new List<DownloadFile> { download });
             controller.RemoveDownloadFiles();
             Task.Run(() => controller.Start());
             string failure = "";
@@ -193,6 +194,7 @@ namespace MapUpdater.Tests
             Assert.Equal(state, controller.State);
 
             Assert.Equal(rightMd5, File.Exists(file));
+            Assert.Equal(rightMd5 ? long.Parse(group.FileSize) : 0, download.Downloaded);
             if (rightMd5)
             {
                 Assert.Equal(group.MD5, Md5(file), true);
@@ -200,10 +202,24 @@ namespace MapUpdater.Tests
         }
 
         [Fact]
+        public void EmptyFileAlreadyThereIsDoneAtOnce()
+        {
+            // Nothing is left to fetch, so the download finishes inside Download itself.
+            string file = Path.Combine(dir, "EMPTY.DAT");
+            File.WriteAllBytes(file, new byte[0]);
+            DownloadFile download = new DownloadFile(new Uri("http://127.0.0.1:8780/files/EMPTY.DAT"), file, 0, "D41D8CD98F00B204E9800998ECF8427E");
+            download.Download();
+            Assert.Equal(DownloadFile.STATE_DONE, download.isState);
+        }
+
+        [Fact]
         public void SelectionThenCompletionNoticeRewritesTheCard()
         {
-            // A card as Home (S200) finds it: the image and the run's SDMedia.xml beside it.
-            setting.ZMapInfoPath = Path.Combine(dir, "ZMapInfo3.dat");
+            // A card as Home (S200) finds it: the image and the run's SDMedia.xml beside it. The
+            // card's drive (the first three characters of the path) is the folder ab here.
+            Environment.CurrentDirectory = dir;
+            Directory.CreateDirectory("ab");
+            setting.ZMapInfoPath = "ab/ZMapInfo3.dat";
             setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
             File.WriteAllBytes(setting.ZMapInfoPath, Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001")));
             Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
@@ -219,7 +235,17 @@ namespace MapUpdater.Tests
                 Assert.Equal("S500", s400.GetNextScreen());
             }
 
-            // Completion (after S500's download): CompleteNotice, then the server's image on the card.
+            // Download to the card, with one group more declared than the reply holds.
+            UpdateZMapInfoReq.XGroupN group = setting._UpdateZMapInfoReq.NewMap.NotRight.GroupN[0];
+            setting._UpdateZMapInfoReq.NewMap.NotRight.Count++;
+            setting.downloadController = null;
+            using (S500 s500 = new S500())
+            {
+                Assert.Equal("S600", RunScreen(s500, s500.Execute));
+            }
+            Assert.Equal(group.MD5, Md5("ab/" + group.FileName), true);
+
+            // Completion: CompleteNotice, then the server's image on the card.
             using (S600 s600 = new S600())
             {
                 s600.Show();
@@ -231,6 +257,31 @@ namespace MapUpdater.Tests
             byte[] card = File.ReadAllBytes(setting.ZMapInfoPath);
             Assert.Equal(3072, card.Length);
             Assert.Equal(0xCCCC, BitConverter.ToUInt16(card, 6));
+        }
+
+        [Theory]
+        [InlineData(1048577, "INIT")]   // an image over 1 MiB is written whole
+        [InlineData(-1, "S604")]        // one that cannot be decoded leaves the old image there
+        public void CompletionReplacesTheCardImageOrKeepsTheOldOne(int length, string screen)
+        {
+            setting.ZMapInfoPath = Path.Combine(dir, "ZMapInfo3.dat");
+            setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
+            byte[] old = Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001"));
+            File.WriteAllBytes(setting.ZMapInfoPath, old);
+            Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
+            // The notice has already succeeded, so S600 only replaces the image.
+            setting._CompleteNoticeRes = new CompleteNoticeRes();
+            setting._CompleteNoticeRes.Status.ReturnCode = "e0100000";
+            byte[] image = Enumerable.Repeat((byte)1, Math.Max(length, 0)).ToArray();
+            setting._UpdateZMapInfoRes = new UpdateZMapInfoRes();
+            setting._UpdateZMapInfoRes.Result.ZMapInfo.ZMapInfoFile = length < 0 ? "%" : Convert.ToBase64String(image);
+
+            using (S600 s600 = new S600())
+            {
+                s600.Execute();
+                Assert.Equal(screen, s600.GetNextScreen());
+            }
+            Assert.Equal(length < 0 ? old : image, File.ReadAllBytes(setting.ZMapInfoPath));
         }
     }
 }
