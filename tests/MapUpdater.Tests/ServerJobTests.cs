@@ -99,6 +99,21 @@ namespace MapUpdater.Tests
             return value;
         }
 
+        // A card as Home (S200) finds it: the image and the run's SDMedia.xml beside it. The card's
+        // drive (the first three characters of the path, which S500 puts before each file) is the
+        // folder ab here.
+        private byte[] PutCard()
+        {
+            Environment.CurrentDirectory = dir;
+            Directory.CreateDirectory("ab");
+            setting.ZMapInfoPath = "ab/ZMapInfo3.dat";
+            setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
+            byte[] image = Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001"));
+            File.WriteAllBytes(setting.ZMapInfoPath, image);
+            Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
+            return image;
+        }
+
         private static string Md5(string path)
         {
             using (MD5 md5 = MD5.Create())
@@ -215,16 +230,9 @@ namespace MapUpdater.Tests
         [Fact]
         public void SelectionThenCompletionNoticeRewritesTheCard()
         {
-            // A card as Home (S200) finds it: the image and the run's SDMedia.xml beside it. The
-            // card's drive (the first three characters of the path) is the folder ab here.
-            Environment.CurrentDirectory = dir;
-            Directory.CreateDirectory("ab");
-            setting.ZMapInfoPath = "ab/ZMapInfo3.dat";
-            setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
-            File.WriteAllBytes(setting.ZMapInfoPath, Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001")));
-            Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
+            byte[] old = PutCard();
             setting._CompleteNoticeRes = new CompleteNoticeRes();
-            Assert.Equal("S400", Login("password", Convert.ToBase64String(File.ReadAllBytes(setting.ZMapInfoPath))));
+            Assert.Equal("S400", Login("password", Convert.ToBase64String(old)));
 
             // Update selection: the partial update tab, then 更新ファイルダウンロード (UpdateZMapInfo).
             using (S400 s400 = new S400())
@@ -264,11 +272,7 @@ namespace MapUpdater.Tests
         [InlineData(-1, "S604")]        // one that cannot be decoded leaves the old image there
         public void CompletionReplacesTheCardImageOrKeepsTheOldOne(int length, string screen)
         {
-            setting.ZMapInfoPath = Path.Combine(dir, "ZMapInfo3.dat");
-            setting.SDMediaPath = Path.Combine(dir, "SDMedia.xml");
-            byte[] old = Convert.FromBase64String(Card(0x03000000, "MU-TEST-0001"));
-            File.WriteAllBytes(setting.ZMapInfoPath, old);
-            Assert.True(new CheckSD().CreateXml(setting.SDMediaPath, setting.GUID, setting.ZMapInfoPath));
+            byte[] old = PutCard();
             // The notice has already succeeded, so S600 only replaces the image.
             setting._CompleteNoticeRes = new CompleteNoticeRes();
             setting._CompleteNoticeRes.Status.ReturnCode = "e0100000";
