@@ -5,7 +5,7 @@ using MapUpdater.forms;
 
 namespace MapUpdater.screens
 {
-    // 1253: S103.ハードディスクエラー
+    // S103.ハードディスクエラー
     public partial class S103 : FormButton1
     {
         /// <summary>アプリケーション設定</summary>

@@ -2,7 +2,7 @@ using MapUpdater.forms;
 
 namespace MapUpdater.screens
 {
-    // 1255: S104.問い合わせ時エラー
+    // S104.問い合わせ時エラー
     public partial class S104 : FormButton1
     {
         /// <summary>

@@ -5,7 +5,7 @@ using MapUpdater.forms;
 
 namespace MapUpdater.screens
 {
-    // 1260: S105.サービス停止
+    // S105.サービス停止
     public partial class S105 : FormButton1
     {
         private readonly AppSetting appSetting = AppSetting.Instance;

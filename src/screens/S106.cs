@@ -5,7 +5,7 @@ using MapUpdater.forms;
 
 namespace MapUpdater.screens
 {
-    // 1262: S106.サーバー問い合わせエラー
+    // S106.サーバー問い合わせエラー
     public partial class S106 : FormButton1
     {
         private readonly AppSetting appSetting = AppSetting.Instance;

@@ -2,7 +2,7 @@ using MapUpdater.forms;
 
 namespace MapUpdater.screens
 {
-    // 1298: S110.アプリのダウンロード
+    // S110.アプリのダウンロード
     public partial class S110 : FormButton1
     {
         /// <summary>

@@ -5,7 +5,7 @@ using MapUpdater.common;
 
 namespace MapUpdater.screens
 {
-    // 1298: S110.アプリのダウンロード
+    // S110.アプリのダウンロード
     public partial class S110 : FormButton1
     {
         private readonly AppSetting appSetting = AppSetting.Instance;
