@@ -751,7 +751,7 @@ namespace MapUpdater
 				// Execute runs on a pool thread so the UI thread, and with it the timer, keeps
 				// running. The returned task is not observed. The screen reports that it is done
 				// only through GetNextScreen, which NextForm polls.
-				Task<int> task = Task.Run(() => s100.Execute());
+				Task.Run(() => s100.Execute());
 			}
 			else if (nextForm.CompareTo("S101") == 0)
 			{
@@ -766,8 +766,8 @@ namespace MapUpdater
 				}
 				s101.Location = windowPosition;
 				s101.Show();
-				// The local task variable goes unused; Execute's result is never read.
-				Task<int> task = Task.Run(() => s101.Execute());
+				// Execute's result is never read.
+				Task.Run(() => s101.Execute());
 			}
 			else if (nextForm.CompareTo("S102") == 0)
 			{
@@ -779,7 +779,7 @@ namespace MapUpdater
 				}
 				s102.Location = windowPosition;
 				s102.Show();
-				Task<int> task = Task.Run(() => s102.Execute());
+				Task.Run(() => s102.Execute());
 			}
 			else if (nextForm.CompareTo("S103") == 0)
 			{
@@ -791,7 +791,7 @@ namespace MapUpdater
 				}
 				s103.Location = windowPosition;
 				s103.Show();
-				Task<int> task = Task.Run(() => s103.Execute());
+				Task.Run(() => s103.Execute());
 			}
 			else if (nextForm.CompareTo("S104") == 0)
 			{
@@ -803,7 +803,7 @@ namespace MapUpdater
 				}
 				s104.Location = windowPosition;
 				s104.Show();
-				Task<int> task = Task.Run(() => s104.Execute());
+				Task.Run(() => s104.Execute());
 			}
 			else if (nextForm.CompareTo("S105") == 0)
 			{
@@ -815,7 +815,7 @@ namespace MapUpdater
 				}
 				s105.Location = windowPosition;
 				s105.Show();
-				Task<int> task = Task.Run(() => s105.Execute());
+				Task.Run(() => s105.Execute());
 			}
 			else if (nextForm.CompareTo("S106") == 0)
 			{
@@ -827,7 +827,7 @@ namespace MapUpdater
 				}
 				s106.Location = windowPosition;
 				s106.Show();
-				Task<int> task = Task.Run(() => s106.Execute());
+				Task.Run(() => s106.Execute());
 			}
 			else if (nextForm.CompareTo("S110") == 0)
 			{
@@ -839,7 +839,7 @@ namespace MapUpdater
 				}
 				s110.Location = windowPosition;
 				s110.Show();
-				Task<int> task = Task.Run(() => s110.Execute());
+				Task.Run(() => s110.Execute());
 			}
 			else if (nextForm.CompareTo("S111") == 0)
 			{
@@ -851,7 +851,7 @@ namespace MapUpdater
 				}
 				s111.Location = windowPosition;
 				s111.Show();
-				Task<int> task = Task.Run(() => s111.Execute());
+				Task.Run(() => s111.Execute());
 			}
 			else if (nextForm.CompareTo("S112") == 0)
 			{
@@ -863,7 +863,7 @@ namespace MapUpdater
 				}
 				s112.Location = windowPosition;
 				s112.Show();
-				Task<int> task = Task.Run(() => s112.Execute());
+				Task.Run(() => s112.Execute());
 			}
 			else if (nextForm.CompareTo("S200") == 0)
 			{
@@ -878,7 +878,7 @@ namespace MapUpdater
 				// homeFlag is set before S200's Execute starts, so a "PREV" requested at any later
 				// point already routes to S220.
 				homeFlag = true;
-				Task<int> task = Task.Run(() => s200.Execute());
+				Task.Run(() => s200.Execute());
 			}
 			else if (nextForm.CompareTo("S201") == 0)
 			{
@@ -890,7 +890,7 @@ namespace MapUpdater
 				}
 				s201.Location = windowPosition;
 				s201.Show();
-				Task<int> task = Task.Run(() => s201.Execute());
+				Task.Run(() => s201.Execute());
 			}
 			else if (nextForm.CompareTo("S202") == 0)
 			{
@@ -902,7 +902,7 @@ namespace MapUpdater
 				}
 				s202.Location = windowPosition;
 				s202.Show();
-				Task<int> task = Task.Run(() => s202.Execute());
+				Task.Run(() => s202.Execute());
 			}
 			else if (nextForm.CompareTo("S203") == 0)
 			{
@@ -914,7 +914,7 @@ namespace MapUpdater
 				}
 				s203.Location = windowPosition;
 				s203.Show();
-				Task<int> task = Task.Run(() => s203.Execute());
+				Task.Run(() => s203.Execute());
 			}
 			else if (nextForm.CompareTo("S204") == 0)
 			{
@@ -926,7 +926,7 @@ namespace MapUpdater
 				}
 				s204.Location = windowPosition;
 				s204.Show();
-				Task<int> task = Task.Run(() => s204.Execute());
+				Task.Run(() => s204.Execute());
 			}
 			else if (nextForm.CompareTo("S205") == 0)
 			{
@@ -938,7 +938,7 @@ namespace MapUpdater
 				}
 				s205.Location = windowPosition;
 				s205.Show();
-				Task<int> task = Task.Run(() => s205.Execute());
+				Task.Run(() => s205.Execute());
 			}
 			else if (nextForm.CompareTo("S206") == 0)
 			{
@@ -950,7 +950,7 @@ namespace MapUpdater
 				}
 				s206.Location = windowPosition;
 				s206.Show();
-				Task<int> task = Task.Run(() => s206.Execute());
+				Task.Run(() => s206.Execute());
 			}
 			else if (nextForm.CompareTo("S210") == 0)
 			{
@@ -962,7 +962,7 @@ namespace MapUpdater
 				}
 				s210.Location = windowPosition;
 				s210.Show();
-				Task<int> task = Task.Run(() => s210.Execute());
+				Task.Run(() => s210.Execute());
 			}
 			else if (nextForm.CompareTo("S220") == 0)
 			{
@@ -974,7 +974,7 @@ namespace MapUpdater
 				}
 				s220.Location = windowPosition;
 				s220.Show();
-				Task<int> task = Task.Run(() => s220.Execute());
+				Task.Run(() => s220.Execute());
 			}
 			else if (nextForm.CompareTo("S230") == 0)
 			{
@@ -996,7 +996,7 @@ namespace MapUpdater
 					s230.StartPosition = FormStartPosition.CenterScreen;
 				}
 				s230.Show();
-				Task<int> task = Task.Run(() => s230.Execute());
+				Task.Run(() => s230.Execute());
 			}
 			else if (nextForm.CompareTo("S231") == 0)
 			{
@@ -1008,7 +1008,7 @@ namespace MapUpdater
 				}
 				s231.Location = windowPosition;
 				s231.Show();
-				Task<int> task = Task.Run(() => s231.Execute());
+				Task.Run(() => s231.Execute());
 			}
 			else if (nextForm.CompareTo("S232") == 0)
 			{
@@ -1020,7 +1020,7 @@ namespace MapUpdater
 				}
 				s232.Location = windowPosition;
 				s232.Show();
-				Task<int> task = Task.Run(() => s232.Execute());
+				Task.Run(() => s232.Execute());
 			}
 			else if (nextForm.CompareTo("S233") == 0)
 			{
@@ -1032,7 +1032,7 @@ namespace MapUpdater
 				}
 				s233.Location = windowPosition;
 				s233.Show();
-				Task<int> task = Task.Run(() => s233.Execute());
+				Task.Run(() => s233.Execute());
 			}
 			else if (nextForm.CompareTo("S234") == 0)
 			{
@@ -1044,7 +1044,7 @@ namespace MapUpdater
 				}
 				s234.Location = windowPosition;
 				s234.Show();
-				Task<int> task = Task.Run(() => s234.Execute());
+				Task.Run(() => s234.Execute());
 			}
 			else if (nextForm.CompareTo("S300") == 0)
 			{
@@ -1056,7 +1056,7 @@ namespace MapUpdater
 				}
 				s300.Location = windowPosition;
 				s300.Show();
-				Task<int> task = Task.Run(() => s300.Execute());
+				Task.Run(() => s300.Execute());
 			}
 			else if (nextForm.CompareTo("S301") == 0)
 			{
@@ -1068,7 +1068,7 @@ namespace MapUpdater
 				}
 				s301.Location = windowPosition;
 				s301.Show();
-				Task<int> task = Task.Run(() => s301.Execute());
+				Task.Run(() => s301.Execute());
 			}
 			else if (nextForm.CompareTo("S302") == 0)
 			{
@@ -1080,7 +1080,7 @@ namespace MapUpdater
 				}
 				s302.Location = windowPosition;
 				s302.Show();
-				Task<int> task = Task.Run(() => s302.Execute());
+				Task.Run(() => s302.Execute());
 			}
 			else if (nextForm.CompareTo("S303") == 0)
 			{
@@ -1092,7 +1092,7 @@ namespace MapUpdater
 				}
 				s303.Location = windowPosition;
 				s303.Show();
-				Task<int> task = Task.Run(() => s303.Execute());
+				Task.Run(() => s303.Execute());
 			}
 			else if (nextForm.CompareTo("S304") == 0)
 			{
@@ -1104,7 +1104,7 @@ namespace MapUpdater
 				}
 				s304.Location = windowPosition;
 				s304.Show();
-				Task<int> task = Task.Run(() => s304.Execute());
+				Task.Run(() => s304.Execute());
 			}
 			else if (nextForm.CompareTo("S305") == 0)
 			{
@@ -1116,7 +1116,7 @@ namespace MapUpdater
 				}
 				s305.Location = windowPosition;
 				s305.Show();
-				Task<int> task = Task.Run(() => s305.Execute());
+				Task.Run(() => s305.Execute());
 			}
 			else if (nextForm.CompareTo("S306") == 0)
 			{
@@ -1128,7 +1128,7 @@ namespace MapUpdater
 				}
 				s306.Location = windowPosition;
 				s306.Show();
-				Task<int> task = Task.Run(() => s306.Execute());
+				Task.Run(() => s306.Execute());
 			}
 			else if (nextForm.CompareTo("S307") == 0)
 			{
@@ -1140,7 +1140,7 @@ namespace MapUpdater
 				}
 				s307.Location = windowPosition;
 				s307.Show();
-				Task<int> task = Task.Run(() => s307.Execute());
+				Task.Run(() => s307.Execute());
 			}
 			else if (nextForm.CompareTo("S308") == 0)
 			{
@@ -1152,7 +1152,7 @@ namespace MapUpdater
 				}
 				s308.Location = windowPosition;
 				s308.Show();
-				Task<int> task = Task.Run(() => s308.Execute());
+				Task.Run(() => s308.Execute());
 			}
 			else if (nextForm.CompareTo("S310") == 0)
 			{
@@ -1164,7 +1164,7 @@ namespace MapUpdater
 				}
 				s310.Location = windowPosition;
 				s310.Show();
-				Task<int> task = Task.Run(() => s310.Execute());
+				Task.Run(() => s310.Execute());
 			}
 			else if (nextForm.CompareTo("S320") == 0)
 			{
@@ -1176,7 +1176,7 @@ namespace MapUpdater
 				}
 				s320.Location = windowPosition;
 				s320.Show();
-				Task<int> task = Task.Run(() => s320.Execute());
+				Task.Run(() => s320.Execute());
 			}
 			else if (nextForm.CompareTo("S400") == 0)
 			{
@@ -1188,7 +1188,7 @@ namespace MapUpdater
 				}
 				s400.Location = windowPosition;
 				s400.Show();
-				Task<int> task = Task.Run(() => s400.Execute());
+				Task.Run(() => s400.Execute());
 			}
 			else if (nextForm.CompareTo("S401") == 0)
 			{
@@ -1200,7 +1200,7 @@ namespace MapUpdater
 				}
 				s401.Location = windowPosition;
 				s401.Show();
-				Task<int> task = Task.Run(() => s401.Execute());
+				Task.Run(() => s401.Execute());
 			}
 			else if (nextForm.CompareTo("S402") == 0)
 			{
@@ -1212,7 +1212,7 @@ namespace MapUpdater
 				}
 				s402.Location = windowPosition;
 				s402.Show();
-				Task<int> task = Task.Run(() => s402.Execute());
+				Task.Run(() => s402.Execute());
 			}
 			else if (nextForm.CompareTo("S410") == 0)
 			{
@@ -1224,7 +1224,7 @@ namespace MapUpdater
 				}
 				s410.Location = windowPosition;
 				s410.Show();
-				Task<int> task = Task.Run(() => s410.Execute());
+				Task.Run(() => s410.Execute());
 			}
 			else if (nextForm.CompareTo("S420") == 0)
 			{
@@ -1236,7 +1236,7 @@ namespace MapUpdater
 				}
 				s420.Location = windowPosition;
 				s420.Show();
-				Task<int> task = Task.Run(() => s420.Execute());
+				Task.Run(() => s420.Execute());
 			}
 			else if (nextForm.CompareTo("S430") == 0)
 			{
@@ -1248,7 +1248,7 @@ namespace MapUpdater
 				}
 				s430.Location = windowPosition;
 				s430.Show();
-				Task<int> task = Task.Run(() => s430.Execute());
+				Task.Run(() => s430.Execute());
 			}
 			else if (nextForm.CompareTo("S500") == 0)
 			{
@@ -1260,7 +1260,7 @@ namespace MapUpdater
 				}
 				s500.Location = windowPosition;
 				s500.Show();
-				Task<int> task = Task.Run(() => s500.Execute());
+				Task.Run(() => s500.Execute());
 			}
 			else if (nextForm.CompareTo("S501") == 0)
 			{
@@ -1272,7 +1272,7 @@ namespace MapUpdater
 				}
 				s501.Location = windowPosition;
 				s501.Show();
-				Task<int> task = Task.Run(() => s501.Execute());
+				Task.Run(() => s501.Execute());
 			}
 			else if (nextForm.CompareTo("S502") == 0)
 			{
@@ -1284,7 +1284,7 @@ namespace MapUpdater
 				}
 				s502.Location = windowPosition;
 				s502.Show();
-				Task<int> task = Task.Run(() => s502.Execute());
+				Task.Run(() => s502.Execute());
 			}
 			else if (nextForm.CompareTo("S503") == 0)
 			{
@@ -1296,7 +1296,7 @@ namespace MapUpdater
 				}
 				s503.Location = windowPosition;
 				s503.Show();
-				Task<int> task = Task.Run(() => s503.Execute());
+				Task.Run(() => s503.Execute());
 			}
 			else if (nextForm.CompareTo("S504") == 0)
 			{
@@ -1308,7 +1308,7 @@ namespace MapUpdater
 				}
 				s504.Location = windowPosition;
 				s504.Show();
-				Task<int> task = Task.Run(() => s504.Execute());
+				Task.Run(() => s504.Execute());
 			}
 			else if (nextForm.CompareTo("S505") == 0)
 			{
@@ -1320,7 +1320,7 @@ namespace MapUpdater
 				}
 				s505.Location = windowPosition;
 				s505.Show();
-				Task<int> task = Task.Run(() => s505.Execute());
+				Task.Run(() => s505.Execute());
 			}
 			else if (nextForm.CompareTo("S600") == 0)
 			{
@@ -1332,7 +1332,7 @@ namespace MapUpdater
 				}
 				s600.Location = windowPosition;
 				s600.Show();
-				Task<int> task = Task.Run(() => s600.Execute());
+				Task.Run(() => s600.Execute());
 			}
 			else if (nextForm.CompareTo("S601") == 0)
 			{
@@ -1344,7 +1344,7 @@ namespace MapUpdater
 				}
 				s601.Location = windowPosition;
 				s601.Show();
-				Task<int> task = Task.Run(() => s601.Execute());
+				Task.Run(() => s601.Execute());
 			}
 			else if (nextForm.CompareTo("S602") == 0)
 			{
@@ -1356,7 +1356,7 @@ namespace MapUpdater
 				}
 				s602.Location = windowPosition;
 				s602.Show();
-				Task<int> task = Task.Run(() => s602.Execute());
+				Task.Run(() => s602.Execute());
 			}
 			else if (nextForm.CompareTo("S603") == 0)
 			{
@@ -1368,7 +1368,7 @@ namespace MapUpdater
 				}
 				s603.Location = windowPosition;
 				s603.Show();
-				Task<int> task = Task.Run(() => s603.Execute());
+				Task.Run(() => s603.Execute());
 			}
 			else if (nextForm.CompareTo("S604") == 0)
 			{
@@ -1380,7 +1380,7 @@ namespace MapUpdater
 				}
 				s604.Location = windowPosition;
 				s604.Show();
-				Task<int> task = Task.Run(() => s604.Execute());
+				Task.Run(() => s604.Execute());
 			}
 			else if (nextForm.CompareTo("S605") == 0)
 			{
@@ -1392,7 +1392,7 @@ namespace MapUpdater
 				}
 				s605.Location = windowPosition;
 				s605.Show();
-				Task<int> task = Task.Run(() => s605.Execute());
+				Task.Run(() => s605.Execute());
 			}
 			else if (nextForm.CompareTo("S606") == 0)
 			{
@@ -1404,7 +1404,7 @@ namespace MapUpdater
 				}
 				s606.Location = windowPosition;
 				s606.Show();
-				Task<int> task = Task.Run(() => s606.Execute());
+				Task.Run(() => s606.Execute());
 			}
 			else if (nextForm.CompareTo("S607") == 0)
 			{
@@ -1417,7 +1417,7 @@ namespace MapUpdater
 				// The last screen branch follows the same pattern as all the others.
 				s607.Location = windowPosition;
 				s607.Show();
-				Task<int> task = Task.Run(() => s607.Execute());
+				Task.Run(() => s607.Execute());
 			}
 		}
 
