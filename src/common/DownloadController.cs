@@ -24,22 +24,22 @@ namespace MapUpdater.common
 				{
 						Size_Total = 0;
 						Size_Now = 0;
-						State = 0;
+						State = DownloadFile.STATE_NONE;
 						//  合計サイズとキャンセル中の復帰
 						for (int i = 0; i < TargetList.Count; i++)
 						{
 								// Error and cancelled files go back to none so they are retried.
 								// Done files keep their state and are not fetched again.
-								if (TargetList[i].isState == 2 || TargetList[i].isState == 3) // エラー・キャンセル
+								if (TargetList[i].isState == DownloadFile.STATE_ERROR || TargetList[i].isState == DownloadFile.STATE_CANCEL) // エラー・キャンセル
 								{
-										TargetList[i].isState = 0;
+										TargetList[i].isState = DownloadFile.STATE_NONE;
 								}
-								if (TargetList[i].isState == 0)
+								if (TargetList[i].isState == DownloadFile.STATE_NONE)
 								{
 										TargetList[i].Downloaded = 0;
 										Size_Total += TargetList[i].FileSize;
 								}
-								else if (TargetList[i].isState == 1)
+								else if (TargetList[i].isState == DownloadFile.STATE_DONE)
 								{
 										// Done files still count toward the total, matching
 										// GetDownloaded, which also sums them.
@@ -48,27 +48,27 @@ namespace MapUpdater.common
 						}
 						for (int i = 0; i < TargetList.Count; i++)
 						{
-								if (TargetList[i].isState == 0)
+								if (TargetList[i].isState == DownloadFile.STATE_NONE)
 								{
 										// Only the first pending file is started here. Each later
 										// file is started from OnDownloadFileCompleted.
 										TargetList[i].DownloadFileCompleted += OnDownloadFileCompleted;
 										TargetList[i].Download();
-										State = 4;
+										State = DownloadFile.STATE_DOWNLOAD;
 										break;
 								}
 						}
 				}
 				public void Cancel()
 				{
-						if (State == 4)
+						if (State == DownloadFile.STATE_DOWNLOAD)
 						{
 								// State leaves 4 before the cancel, so OnDownloadFileCompleted
 								// starts no further file.
-								State = 3;
+								State = DownloadFile.STATE_CANCEL;
 								for (int i = 0; i < TargetList.Count; i++)
 								{
-										if (TargetList[i].isState == 4) // ダウンロード中
+										if (TargetList[i].isState == DownloadFile.STATE_DOWNLOAD) // ダウンロード中
 										{
 												TargetList[i].CancelDownload();
 										}
@@ -82,7 +82,7 @@ namespace MapUpdater.common
 						{
 								// Error and cancelled files are left out, and their Downloaded is
 								// also zeroed.
-								if (TargetList[i].isState == 1 || TargetList[i].isState == 4)
+								if (TargetList[i].isState == DownloadFile.STATE_DONE || TargetList[i].isState == DownloadFile.STATE_DOWNLOAD)
 								{
 										Size_Now += TargetList[i].Downloaded;
 								}
@@ -97,36 +97,36 @@ namespace MapUpdater.common
 				{
 						bool isDone = true;
 						bool isError = false;
-						bool isCancel = false;
+						bool isDownloading = false;
 						string strState = "";
 						for (int i = 0; i < TargetList.Count; i++)
 						{
 								strState += TargetList[i].isState.ToString();
-								if (TargetList[i].isState != 1)
+								if (TargetList[i].isState != DownloadFile.STATE_DONE)
 								{
-										if (TargetList[i].isState == 2) // Error
+										if (TargetList[i].isState == DownloadFile.STATE_ERROR) // Error
 										{
 												isError = true;
 										}
-										else if (TargetList[i].isState == 4) // ダウンロード中
+										else if (TargetList[i].isState == DownloadFile.STATE_DOWNLOAD) // ダウンロード中
 										{
-												isCancel = true;
+												isDownloading = true;
 										}
 										isDone = false;
 								}
 						}
-						if (State == 4 || State == 0)
+						if (State == DownloadFile.STATE_DOWNLOAD || State == DownloadFile.STATE_NONE)
 						{
-								if (!isError && !isDone && !isCancel)
+								if (!isError && !isDone && !isDownloading)
 								{
 										for (int i = 0; i < TargetList.Count; i++)
 										{
-												if (TargetList[i].isState == 0)
+												if (TargetList[i].isState == DownloadFile.STATE_NONE)
 												{
 														TargetList[i].Downloaded = 0;
 														TargetList[i].DownloadFileCompleted += OnDownloadFileCompleted;
 														TargetList[i].Download();
-														State = 4;
+														State = DownloadFile.STATE_DOWNLOAD;
 														break;
 												}
 										}
@@ -140,39 +140,39 @@ namespace MapUpdater.common
 				/// </summary>
 				public int IsDone(ref string exceptionName)
 				{
-						int ret = 4; // ダウンロード中（default用）
+						int ret = DownloadFile.STATE_DOWNLOAD; // ダウンロード中（default用）
 						bool isDone = true;
 						bool isError = false;
-						bool isSoketError = false;
+						bool isSocketError = false;
 						for (int i = 0; i < TargetList.Count; i++)
 						{
-								if (TargetList[i].isState != 1)
+								if (TargetList[i].isState != DownloadFile.STATE_DONE)
 								{
-										if (TargetList[i].isState == 2) // Error
+										if (TargetList[i].isState == DownloadFile.STATE_ERROR) // Error
 										{
 												exceptionName = TargetList[i].ExceptionName;
 												if (exceptionName != null && exceptionName.Equals("SocketException"))
 												{
-														isSoketError = true;
+														isSocketError = true;
 												}
 												isError = true;
 										}
 										isDone = false;
 								}
 						}
-						if (isSoketError)
+						if (isSocketError)
 						{
 								exceptionName = "SocketException";
 						}
 						if (isDone)
 						{
-								State = 1; // 完了
-								ret = 1;
+								State = DownloadFile.STATE_DONE; // 完了
+								ret = DownloadFile.STATE_DONE;
 						}
 						else if (isError)
 						{
-								State = 2; // 失敗
-								ret = 2;
+								State = DownloadFile.STATE_ERROR; // 失敗
+								ret = DownloadFile.STATE_ERROR;
 						}
 
 						return ret;

@@ -78,8 +78,8 @@ namespace MapUpdater.common
                             // Throws if the response has no Content-Length, which ends the file
                             // with an error.
                             resDlSize = httpResponseMessage.Content.Headers.ContentLength.Value;
-                            // Write-through, with the same value as FILE_FLAG_NO_BUFFERING.
-                            FileOptions option = (FileOptions)0x20000000 | FileOptions.WriteThrough;
+                            // Unbuffered and write-through.
+                            FileOptions option = (FileOptions)FILE_FLAG_NO_BUFFERING | FileOptions.WriteThrough;
                             using (var httpContent = httpResponseMessage.Content)
                             using (var stream = await httpContent.ReadAsStreamAsync())
                             using (FileStream fileStream = new FileStream(outputFile, FileMode.Append, FileAccess.Write, FileShare.None, (int)MAX_BUFFER_SIZE, option))

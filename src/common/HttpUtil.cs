@@ -69,10 +69,10 @@ namespace MapUpdater.common
         /// メッセージ送受信処理(タイムアウト指定あり)
         /// </summary>
         /// <param name="url"></param>
-        /// <param name="reqestSrc"></param>
+        /// <param name="requestSrc"></param>
         /// <param name="timeOut"></param>
         /// <returns></returns>
-        public static string DoRequest(string url, string reqestSrc, 
+        public static string DoRequest(string url, string requestSrc, 
             string contentType, string method, int timeOut)
         {
             // Timeout is static, so every DoRequest call reads this value until the finally block
@@ -80,7 +80,7 @@ namespace MapUpdater.common
             Timeout = timeOut;
             try
             {
-                return DoRequest(url, reqestSrc, contentType, method);
+                return DoRequest(url, requestSrc, contentType, method);
             }
             finally
             {
@@ -93,12 +93,12 @@ namespace MapUpdater.common
         /// メッセージ送受信処理
         /// </summary>
         /// <param name="url">アクセスURL</param>
-        /// <param name="reqestSrc">リクエストxml文字列</param>
+        /// <param name="requestSrc">リクエストxml文字列</param>
         /// <returns>レスポンスxml文字列</returns>
-        public static string DoRequest(string url, string reqestSrc, 
+        public static string DoRequest(string url, string requestSrc, 
             string contentType, string method)
         {
-            // Only POST sends a body; for any other method reqestSrc is ignored. The body is UTF-8
+            // Only POST sends a body; for any other method requestSrc is ignored. The body is UTF-8
             // and ContentLength is its byte count, not its character count, so one kana counts as
             // 3.
             try
@@ -198,7 +198,7 @@ namespace MapUpdater.common
                 if (method.Equals("POST"))
                 {
                     //リクエストをUTF-8へエンコードしたときのバイト長取得
-                    int length = encoding.GetByteCount(reqestSrc);
+                    int length = encoding.GetByteCount(requestSrc);
 
                     //WebRequest.ContentLengthプロパティにリクエストの長さを設定
                     request.ContentLength = length;
@@ -207,7 +207,7 @@ namespace MapUpdater.common
                     using (System.IO.Stream stream = request.GetRequestStream())
                     {
                         //リクエストエンコーディングを使用して要求を記述できるようにストリームを開く
-                        byte[] bytes = encoding.GetBytes(reqestSrc);
+                        byte[] bytes = encoding.GetBytes(requestSrc);
 
                         //この要求にデータを書き込む
                         stream.Write(bytes, 0, bytes.Length);

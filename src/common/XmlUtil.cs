@@ -90,7 +90,7 @@ namespace MapUpdater.common
                         StringBuilder xmlBuilder = new StringBuilder();
                         Regex startElementTagRegex = new Regex(@"\s+<[0-9a-zA-Z]+>$");
                         Regex endElementTagRegex = new Regex(@"\s+</[0-9a-zA-Z]+>$");
-                        Regex numberCharRegex = new Regex(@"\s+");
+                        Regex whitespaceRegex = new Regex(@"\s+");
                         bool nextEndElementTag = false;
                         for (int i = 0; i < lines.Length; i++)
                         {
@@ -104,7 +104,7 @@ namespace MapUpdater.common
                             if (nextEndElementTag && endElementMatch.Success)
                             {
                                 xmlBuilder.Length -= Environment.NewLine.Length;
-                                line = numberCharRegex.Replace(line, "");
+                                line = whitespaceRegex.Replace(line, "");
                             }
 
                             xmlBuilder.Append(line + Environment.NewLine);
