@@ -1,6 +1,7 @@
 namespace MapUpdater.dto
 {
     using common;
+    using define;
     using System;
     using System.IO;
     using System.Security.Cryptography;
@@ -232,7 +233,7 @@ namespace MapUpdater.dto
 
                     // Only a file exactly 0x0C00 bytes long is treated as a header. Any other
                     // length sets bNotVer.
-                    if (length == 0x0C00)
+                    if (length == Define.DEFINE_ZMAPINFO3SIZE)
                     {
                         // Reads a 32-bit value at offset 0 and a 16-bit value at offsets 6-7, in
                         // machine byte order (little-endian on Windows).
@@ -240,11 +241,11 @@ namespace MapUpdater.dto
                         ushort kind = BitConverter.ToUInt16(data, 6);
                         // Any value other than 0x03000000 is out of scope, and zmapinfo and
                         // sZMapMD5 stay empty.
-                        if (ver != 0x03000000)
+                        if (ver != Define.DEFINE_ZMAPINFO_VERSION)
                         {
                             bNotVer = true;	//対象外
                         }
-                        else if (kind == 0xCCCC)
+                        else if (kind == Define.DEFINE_ZMAPINFO_WRITE)
                         {
                             bSrvVer = true;	//サービスバージョン
                             // Both accepted branches return the whole file as Base64 plus its MD5.

@@ -290,7 +290,7 @@ namespace MapUpdater.dto
             repair = " ";
 
             //地図状態が「11：更新地図あり」以外なら未更新地図ファイルは存在しない
-            if (Result.NewMap.NotRight.MapState == ("11"))
+            if (Result.NewMap.NotRight.MapState == (CV_MAPSTATE_11))
             {
                 // Only the first group whose Name equals the code counts. A group is still
                 // reported as found (true) when its detail state is outside the accepted set; the
@@ -301,8 +301,8 @@ namespace MapUpdater.dto
                     if (Result.NewMap.NotRight.GroupN[i].Name == group)
                     {
                         //地図詳細状態を判定
-                        if (Result.NewMap.NotRight.GroupN[i].MapStateDetail == ("02")
-                            || Result.NewMap.NotRight.GroupN[i].MapStateDetail == ("04")
+                        if (Result.NewMap.NotRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_02)
+                            || Result.NewMap.NotRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04)
                             || Result.NewMap.NotRight.GroupN[i].MapStateDetail == ("06")
                             || Result.NewMap.NotRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_12)
                             || Result.NewMap.NotRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_22))
@@ -311,7 +311,7 @@ namespace MapUpdater.dto
                             tsuban = Result.NewMap.NotRight.GroupN[i].Tsuban;
                         }
                         //地図詳細状態が「直し更新」
-                        if (Result.NewMap.NotRight.GroupN[i].MapStateDetail == ("04") ||
+                        if (Result.NewMap.NotRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04) ||
                             Result.NewMap.NotRight.GroupN[i].MapStateDetail == ("06"))
                         {
                             // Only details "04" and "06" mark a repair update. Both are also in
@@ -367,7 +367,7 @@ namespace MapUpdater.dto
             repair = " ";
 
             //地図状態が「11：更新地図あり」以外なら使用権内地図ファイルは存在しない
-            if (Result.NewMap.UseRight.MapState == ("11"))
+            if (Result.NewMap.UseRight.MapState == (CV_MAPSTATE_11))
             {
                 // First group with a matching name wins; a match with a detail outside the
                 // accepted set still returns true with the dash serial.
@@ -377,8 +377,8 @@ namespace MapUpdater.dto
                     if (Result.NewMap.UseRight.GroupN[i].Name == group)
                     {
                         //地図詳細状態を判定
-                        if (Result.NewMap.UseRight.GroupN[i].MapStateDetail == ("02")
-                            || Result.NewMap.UseRight.GroupN[i].MapStateDetail == ("04")
+                        if (Result.NewMap.UseRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_02)
+                            || Result.NewMap.UseRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04)
                             || Result.NewMap.UseRight.GroupN[i].MapStateDetail == ("06")
                             || Result.NewMap.UseRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_12)
                             || Result.NewMap.UseRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_22))
@@ -387,7 +387,7 @@ namespace MapUpdater.dto
                             tsuban = Result.NewMap.UseRight.GroupN[i].Tsuban;
                         }
                         //地図詳細状態が「直し更新」
-                        if (Result.NewMap.UseRight.GroupN[i].MapStateDetail == ("04") ||
+                        if (Result.NewMap.UseRight.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04) ||
                             Result.NewMap.UseRight.GroupN[i].MapStateDetail == ("06"))
                         {
                             // Repair is marked only for details "04" and "06".
@@ -438,7 +438,7 @@ namespace MapUpdater.dto
             repair = " ";
 
             //地図状態が「11：更新地図あり」以外なら未更新地図ファイルは存在しない
-            if (Result.NewMap.NotGR003.MapState == ("11"))
+            if (Result.NewMap.NotGR003.MapState == (CV_MAPSTATE_11))
             {
                 // First group with a matching name wins; a match with a detail outside the
                 // accepted set still returns true with the dash serial.
@@ -448,8 +448,8 @@ namespace MapUpdater.dto
                     if (Result.NewMap.NotGR003.GroupN[i].Name == group)
                     {
                         //地図詳細状態を判定
-                        if (Result.NewMap.NotGR003.GroupN[i].MapStateDetail == ("02")
-                            || Result.NewMap.NotGR003.GroupN[i].MapStateDetail == ("04")
+                        if (Result.NewMap.NotGR003.GroupN[i].MapStateDetail == (CV_MAPDSTATE_02)
+                            || Result.NewMap.NotGR003.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04)
                             || Result.NewMap.NotGR003.GroupN[i].MapStateDetail == ("06")
                             || Result.NewMap.NotGR003.GroupN[i].MapStateDetail == (CV_MAPDSTATE_12)
                             || Result.NewMap.NotGR003.GroupN[i].MapStateDetail == (CV_MAPDSTATE_22))
@@ -458,7 +458,7 @@ namespace MapUpdater.dto
                             tsuban = Result.NewMap.NotGR003.GroupN[i].Tsuban;
                         }
                         //地図詳細状態が「直し更新」
-                        if (Result.NewMap.NotGR003.GroupN[i].MapStateDetail == ("04") ||
+                        if (Result.NewMap.NotGR003.GroupN[i].MapStateDetail == (CV_MAPDSTATE_04) ||
                             Result.NewMap.NotGR003.GroupN[i].MapStateDetail == ("06"))
                         {
                             // Repair is marked only for details "04" and "06".
@@ -506,13 +506,13 @@ namespace MapUpdater.dto
             version = "-------------";
 
             //ファイル状態が「11：更新あり」以外ならソフト本体ファイル更新はなし
-            if (Result.NewFile.FileState == ("11"))
+            if (Result.NewFile.FileState == (CV_SOFTSTATE_11))
             {
                 // This check keeps FileN[0] from throwing when no File1 element was read.
                 if (Result.NewFile.FileN.Count > 0)
                 {
                     //ソフト詳細状態を判定
-                    if (Result.NewFile.FileN[0].FileStateDetail == ("02"))
+                    if (Result.NewFile.FileN[0].FileStateDetail == (CV_SOFTDSTATE_02))
                     {
                         //ソフト詳細状態が「ソフト更新」
                         version = Result.NewFile.FileN[0].Version;
@@ -546,7 +546,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.NotRight.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -579,8 +579,8 @@ namespace MapUpdater.dto
             // right-aligned to 6 characters: " 1,024". Zero gives "     0". A value wider than 6
             // characters loses its leftmost characters; 1,234,567 MB becomes "34,567". The group
             // separator follows the current culture.
-            string dummy1 = "      " + string.Format("{0:#,0}", ls_size);
-            return dummy1.Substring(dummy1.Length - 6, 6);
+            string padded = "      " + string.Format("{0:#,0}", ls_size);
+            return padded.Substring(padded.Length - 6, 6);
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.UseRight.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -628,8 +628,8 @@ namespace MapUpdater.dto
 
             // Same 6-character right-aligned MB text as GetSizeNotRight; values wider than 6
             // characters lose their leftmost characters.
-            string dummy1 = "      " + string.Format("{0:#,0}", ls_size);
-            return dummy1.Substring(dummy1.Length - 6, 6);
+            string padded = "      " + string.Format("{0:#,0}", ls_size);
+            return padded.Substring(padded.Length - 6, 6);
         }
 
         /// <summary>
@@ -649,7 +649,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、容量を足しておく
                     if (Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -677,8 +677,8 @@ namespace MapUpdater.dto
 
             // Same 6-character right-aligned MB text as GetSizeNotRight; values wider than 6
             // characters lose their leftmost characters.
-            string dummy1 = "      " + string.Format("{0:#,0}", ls_size);
-            return dummy1.Substring(dummy1.Length - 6, 6);
+            string padded = "      " + string.Format("{0:#,0}", ls_size);
+            return padded.Substring(padded.Length - 6, 6);
         }
 
         /// <summary>
@@ -730,7 +730,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.NotRight.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.NotRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -779,7 +779,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.UseRight.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.UseRight.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -826,7 +826,7 @@ namespace MapUpdater.dto
                     //地図の詳細状態がアップデートか直し更新かフルデータ更新であれば、サイズを判定する
                     if (Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_02)
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_04)
-                        || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_06)
+                        || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == ("06")
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_12)
                         || Result.NewMap.NotGR003.GroupN[j].MapStateDetail == (CV_MAPDSTATE_22))
                     {
@@ -1547,9 +1547,9 @@ namespace MapUpdater.dto
                     child = ele.SelectSingleNode("File" + (i + 1).ToString());
                     if (child != null)
                     {
-                        XFileN groupn = new XFileN();
-                        groupn.ReadXml(child);
-                        this.FileN.Add(groupn);
+                        XFileN filen = new XFileN();
+                        filen.ReadXml(child);
+                        this.FileN.Add(filen);
                     }
                 }
             }

@@ -453,15 +453,15 @@ namespace MapUpdater.dto
         {
             this.StrXML = doc.InnerXml;
             XmlElement documentElement = doc.DocumentElement;
-            XmlNode xmlNode = documentElement.SelectSingleNode("Status");
-            if (xmlNode != null)
+            XmlNode statusNode = documentElement.SelectSingleNode("Status");
+            if (statusNode != null)
             {
-                this.Status.ReadXml(xmlNode);
+                this.Status.ReadXml(statusNode);
             }
-            XmlNode xmlNode2 = documentElement.SelectSingleNode("Result");
-            if (xmlNode2 != null)
+            XmlNode resultNode = documentElement.SelectSingleNode("Result");
+            if (resultNode != null)
             {
-                this.Result.ReadXml(xmlNode2);
+                this.Result.ReadXml(resultNode);
             }
         }
     }

@@ -188,15 +188,15 @@ namespace MapUpdater.dto
         {
             this.StrXML = doc.InnerXml;
             XmlElement documentElement = doc.DocumentElement;
-            XmlNode xmlNode = documentElement.SelectSingleNode("Status");
-            if (xmlNode != null)
+            XmlNode statusNode = documentElement.SelectSingleNode("Status");
+            if (statusNode != null)
             {
-                this.Status.ReadXml(xmlNode);
+                this.Status.ReadXml(statusNode);
             }
-            XmlNode xmlNode2 = documentElement.SelectSingleNode("Result");
-            if (xmlNode2 != null)
+            XmlNode resultNode = documentElement.SelectSingleNode("Result");
+            if (resultNode != null)
             {
-                this.Result.ReadXml(xmlNode2);
+                this.Result.ReadXml(resultNode);
             }
         }
 
@@ -209,8 +209,8 @@ namespace MapUpdater.dto
         public bool CheckMessage()
         {
             bool result = false;
-            string text = "";
-            if (this.GetMessage("000001", ref text) && this.GetMessage("000002", ref text) && this.GetMessage("S20101", ref text) && this.GetMessage("S20201", ref text) && this.GetMessage("S20301", ref text) && this.GetMessage("S20401", ref text) && this.GetMessage("S20501", ref text) && this.GetMessage("S20502", ref text) && this.GetMessage("S20601", ref text) && this.GetMessage("S21001", ref text) && this.GetMessage("S30001", ref text) && this.GetMessage("S30101", ref text) && this.GetMessage("S30201", ref text) && this.GetMessage("S30301", ref text) && this.GetMessage("S30401", ref text) && this.GetMessage("S30501", ref text) && this.GetMessage("S30601", ref text) && this.GetMessage("S30701", ref text) && this.GetMessage("S30801", ref text) && this.GetMessage("S40001", ref text) && this.GetMessage("S40002", ref text) && this.GetMessage("S40003", ref text) && this.GetMessage("S40004", ref text) && this.GetMessage("S40011", ref text) && this.GetMessage("S40012", ref text) && this.GetMessage("S40013", ref text) && this.GetMessage("S40014", ref text) && this.GetMessage("S40015", ref text) && this.GetMessage("S40016", ref text) && this.GetMessage("S40017", ref text) && this.GetMessage("S40018", ref text) && this.GetMessage("S40101", ref text) && this.GetMessage("S40201", ref text) && this.GetMessage("S41001", ref text) && this.GetMessage("S42001", ref text) && this.GetMessage("S50101", ref text) && this.GetMessage("S50201", ref text) && this.GetMessage("S50301", ref text) && this.GetMessage("S50401", ref text) && this.GetMessage("S50501", ref text) && this.GetMessage("S60001", ref text) && this.GetMessage("S60002", ref text) && this.GetMessage("S60101", ref text) && this.GetMessage("S60201", ref text) && this.GetMessage("S60202", ref text) && this.GetMessage("S60301", ref text) && this.GetMessage("S60401", ref text) && this.GetMessage("S60501", ref text) && this.GetMessage("S60601", ref text) && this.GetMessage("S60701", ref text))
+            string message = "";
+            if (this.GetMessage("000001", ref message) && this.GetMessage("000002", ref message) && this.GetMessage("S20101", ref message) && this.GetMessage("S20201", ref message) && this.GetMessage("S20301", ref message) && this.GetMessage("S20401", ref message) && this.GetMessage("S20501", ref message) && this.GetMessage("S20502", ref message) && this.GetMessage("S20601", ref message) && this.GetMessage("S21001", ref message) && this.GetMessage("S30001", ref message) && this.GetMessage("S30101", ref message) && this.GetMessage("S30201", ref message) && this.GetMessage("S30301", ref message) && this.GetMessage("S30401", ref message) && this.GetMessage("S30501", ref message) && this.GetMessage("S30601", ref message) && this.GetMessage("S30701", ref message) && this.GetMessage("S30801", ref message) && this.GetMessage("S40001", ref message) && this.GetMessage("S40002", ref message) && this.GetMessage("S40003", ref message) && this.GetMessage("S40004", ref message) && this.GetMessage("S40011", ref message) && this.GetMessage("S40012", ref message) && this.GetMessage("S40013", ref message) && this.GetMessage("S40014", ref message) && this.GetMessage("S40015", ref message) && this.GetMessage("S40016", ref message) && this.GetMessage("S40017", ref message) && this.GetMessage("S40018", ref message) && this.GetMessage("S40101", ref message) && this.GetMessage("S40201", ref message) && this.GetMessage("S41001", ref message) && this.GetMessage("S42001", ref message) && this.GetMessage("S50101", ref message) && this.GetMessage("S50201", ref message) && this.GetMessage("S50301", ref message) && this.GetMessage("S50401", ref message) && this.GetMessage("S50501", ref message) && this.GetMessage("S60001", ref message) && this.GetMessage("S60002", ref message) && this.GetMessage("S60101", ref message) && this.GetMessage("S60201", ref message) && this.GetMessage("S60202", ref message) && this.GetMessage("S60301", ref message) && this.GetMessage("S60401", ref message) && this.GetMessage("S60501", ref message) && this.GetMessage("S60601", ref message) && this.GetMessage("S60701", ref message))
             {
                 result = true;
             }
@@ -233,8 +233,7 @@ namespace MapUpdater.dto
                     if (this.Result.XMessage[i].MessageNo == sMsgNo)
                     {
                         result = true;
-                        string text = this.Result.XMessage[i].Message;
-                        sMessage = text.Replace("\\n", "\r\n");
+                        sMessage = this.Result.XMessage[i].Message.Replace("\\n", "\r\n");
                         break;
                     }
                 }
