@@ -1,4 +1,5 @@
 using MapUpdater.common;
+using MapUpdater.define;
 using MapUpdater.dto;
 using MapUpdater.forms;
 using System;
@@ -127,8 +128,8 @@ namespace MapUpdater.screens
                 // not ready also goes to S102.
                 if (startupDrive.IsReady == true)
                 {
-                    // 104,857,600 bytes; the product fits in int before it is widened to long.
-                    long pMinimumFreeSpace = 100 * 1024 * 1024;     // 100MB
+                    // 104,857,600 bytes.
+                    long pMinimumFreeSpace = Define.DEFINE_FREESPACE;     // 100MB
 
                     // Both the volume's free space and the space available to this user must
                     // exceed the limit; exactly 100MB is too little.

@@ -125,8 +125,8 @@ namespace MapUpdater.screens
             //*各フラグの初期化
             this.Cursor = Cursors.WaitCursor;
             bool _bCheckSD = false;
-            bool _bCheckEULA = false;
-            bool _bCheckBeginDateDec = false;
+            bool _bNotVer = false;
+            bool _bSrvVer = false;
             string _readZMap = "";
             DriveInfo _driveInfo = null;
             CheckSD cs = new CheckSD();
@@ -151,10 +151,10 @@ namespace MapUpdater.screens
                 //*②ZMapInfo情報取得及び整合性チェック
                 if (_driveInfo != null) {
                     if (cs.ExistZMap(appSetting.ZMapInfoPath)) {
-                        string _checkBuff = cs.GetZMapInfo(appSetting.ZMapInfoPath, ref _bCheckEULA, ref _bCheckBeginDateDec, ref _readZMap);
-                        if(_bCheckBeginDateDec){
+                        string _checkBuff = cs.GetZMapInfo(appSetting.ZMapInfoPath, ref _bNotVer, ref _bSrvVer, ref _readZMap);
+                        if(_bSrvVer){
                             appSetting.ZMapInfoServer = true;
-                        }else if(_bCheckEULA){
+                        }else if(_bNotVer){
                             appSetting.ZMapInfoRead = null;
                         }else{
                             _bCheckSD = true;
@@ -281,14 +281,14 @@ namespace MapUpdater.screens
                     string path = d.Name+ @"ZMapInfo3.dat";
                         CheckSD cs = new CheckSD();
                         if (cs.ExistZMap(path)){
-                        bool sd = false;
-                        bool err = false;
-                        string msg = "";
-                        if (cs.GetZMapInfo(path, ref sd, ref err, ref msg).Length > 0) {
-                            if (sd) {
+                        bool notVer = false;
+                        bool srvVer = false;
+                        string zMapMD5 = "";
+                        if (cs.GetZMapInfo(path, ref notVer, ref srvVer, ref zMapMD5).Length > 0) {
+                            if (notVer) {
                                 timer1.Enabled = false;
                                 break;
-                            } else if (err) {
+                            } else if (srvVer) {
                                 appSetting.ZMapInfoPath = path;
                                 appSetting.SDMediaPath = d.Name + @"SDMedia.xml";
                                 panelInfo1.SetInfomation(mesS20003);

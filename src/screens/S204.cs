@@ -76,9 +76,7 @@ namespace MapUpdater.screens
         {
             // This fires once after the 5000 ms interval and then stops the timer, so the text is
             // replaced at most once.
-            string m = "";
-            m = "通信に失敗しました。\r\n\r\nパソコンがインターネットに接続しているかを確認して\r\nください。\r\n\r\nメッセージコード：S204 ( e0119101 )";
-            textBox1.Text = m;
+            textBox1.Text = "通信に失敗しました。\r\n\r\nパソコンがインターネットに接続しているかを確認して\r\nください。\r\n\r\nメッセージコード：S204 ( e0119101 )";
 
             timer1.Enabled = false;
         }

@@ -102,28 +102,23 @@ namespace MapUpdater.screens
         /// </summary>
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            string m = "";
             // count is never reset, so after the fourth tick stops the timer no further text
             // changes occur.
             if (++count == 1)
             {
-                m = "現在、サービスを停止しております。\r\n\r\n再開日時は 2021年06月30日 12:30 を予定しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( e0118001 )";
-                textBox1.Text = m;
+                textBox1.Text = "現在、サービスを停止しております。\r\n\r\n再開日時は 2021年06月30日 12:30 を予定しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( e0118001 )";
             }
             else if (count == 2)
             {
-                m = "現在、サービスを停止しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205";
-                textBox1.Text = m;
+                textBox1.Text = "現在、サービスを停止しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205";
             }
             else if (count == 3)
             {
-                m = "現在、サービスを停止しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( N8001 )";
-                textBox1.Text = m;
+                textBox1.Text = "現在、サービスを停止しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( N8001 )";
             }
             else if (count == 4)
             {
-                m = "現在、サービスを停止しております。\r\n\r\n再開日時は 2021年06月30日 12:30 を予定しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( Z8001 )";
-                textBox1.Text = m;
+                textBox1.Text = "現在、サービスを停止しております。\r\n\r\n再開日時は 2021年06月30日 12:30 を予定しております。\r\n\r\nご迷惑をおかけしますが再開後にご利用ください。\r\n\r\nメッセージコード：S205 ( Z8001 )";
                 timer1.Enabled = false;
             }
         }

@@ -82,18 +82,15 @@ namespace MapUpdater.screens
         /// </summary>
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            string m = "";
             // Each tick replaces the whole text rather than appending, so only the latest fixed
             // message is visible.
             if (++count == 1)
             {
-                m = "サーバへの問い合わせでエラーが発生しました。\r\n\r\n時間をあけてからもう一度お試しください。\r\n\r\nメッセージコード：S206 ( e0118009 )";
-                textBox1.Text = m;
+                textBox1.Text = "サーバへの問い合わせでエラーが発生しました。\r\n\r\n時間をあけてからもう一度お試しください。\r\n\r\nメッセージコード：S206 ( e0118009 )";
             }
             else if (count == 2)
             {
-                m = "サーバへの問い合わせでエラーが発生しました。\r\n\r\n時間をあけてからもう一度お試しください。\r\n\r\nメッセージコード：S206 ( N7001 )";
-                textBox1.Text = m;
+                textBox1.Text = "サーバへの問い合わせでエラーが発生しました。\r\n\r\n時間をあけてからもう一度お試しください。\r\n\r\nメッセージコード：S206 ( N7001 )";
 
                 timer1.Enabled = false;
             }

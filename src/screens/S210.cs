@@ -52,14 +52,14 @@ namespace MapUpdater.screens
             CheckSD check = new CheckSD();
             if (check.ExistZMap(appSetting.ZMapInfoPath))
             {
-                bool incomplete = false;
-                bool downloadCompleted = false;
-                string mapVer = "";
+                bool notVer = false;
+                bool srvVer = false;
+                string zMapMD5 = "";
 
-                string result = check.GetZMapInfo(appSetting.ZMapInfoPath, ref incomplete, ref downloadCompleted, ref mapVer);
+                string result = check.GetZMapInfo(appSetting.ZMapInfoPath, ref notVer, ref srvVer, ref zMapMD5);
                 // Removal is considered only when GetZMapInfo returns a non-empty result and both
-                // incomplete and downloadCompleted are false.
-                if(result.Length > 0 && incomplete == false && downloadCompleted == false)
+                // notVer and srvVer are false.
+                if(result.Length > 0 && notVer == false && srvVer == false)
                 {
                     // Without a downloadController nothing is removed here, though the XML step
                     // below still runs.
@@ -67,8 +67,8 @@ namespace MapUpdater.screens
                     {
                         // Files are kept only when State is 1 and ReturnCode equals "e0100000".
                         // Any other State, or an empty or different ReturnCode, removes them.
-                        if (appSetting.downloadController.State != 1 ||
-                          (appSetting.downloadController.State == 1 &&
+                        if (appSetting.downloadController.State != DownloadFile.STATE_DONE ||
+                          (appSetting.downloadController.State == DownloadFile.STATE_DONE &&
                             (appSetting._CompleteNoticeRes.Status.ReturnCode.Length == 0 ||
                               (appSetting._CompleteNoticeRes.Status.ReturnCode.Length > 0 && appSetting._CompleteNoticeRes.Status.ReturnCode != "e0100000"))))
                         {

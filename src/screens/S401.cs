@@ -41,13 +41,13 @@ namespace MapUpdater.screens
                     // on the left. Only the last six characters are kept, so the number sits
                     // right-aligned. For example, 9,333,374,976 bytes gives 8901, then "8,901",
                     // then " 8,901".
-                    string _val = "      " + string.Format("{0:#,0}", (appSetting.SDAvailable / 1024 / 1024));
-                    string _tmp = _val.Substring(_val.Length - 6, 6);
-                    _msg = _msg.Replace("__AVAILABLE__", _tmp);
+                    string _padded = "      " + string.Format("{0:#,0}", (appSetting.SDAvailable / 1024 / 1024));
+                    string _sizeText = _padded.Substring(_padded.Length - 6, 6);
+                    _msg = _msg.Replace("__AVAILABLE__", _sizeText);
 
-                    _val = "      " + string.Format("{0:#,0}", (appSetting.SDNecessary / 1024 / 1024));
-                    _tmp = _val.Substring(_val.Length - 6, 6);
-                    _msg = _msg.Replace("__NECESSARY__", _tmp);
+                    _padded = "      " + string.Format("{0:#,0}", (appSetting.SDNecessary / 1024 / 1024));
+                    _sizeText = _padded.Substring(_padded.Length - 6, 6);
+                    _msg = _msg.Replace("__NECESSARY__", _sizeText);
                 }
 
                 textBox1.Text = _msg;
