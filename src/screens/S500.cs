@@ -145,9 +145,8 @@ namespace MapUpdater.screens
 				// gives 1,073,741.824 * 100 / 2,147,483,648 = 0.05, shown as 0 %, and tick 8 gives
 				// exactly 50 %.
 				long size_Total = 2147483648L;
-				int num = this.count + 1;
-				this.count = num;
-				if (num == 1)
+				this.count++;
+				if (this.count == 1)
 				{
 					// The mask clears the sign bit so the parity test works when TickCount has
 					// wrapped negative. The first tick picks ShowSecond at random.
@@ -155,83 +154,75 @@ namespace MapUpdater.screens
 					{
 						this.ShowSecond = true;
 					}
-					long num2 = 10L;
-					double num3 = 1073741.824;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed(512000.0, (double)num2);
-					this.panelCount1.Start(this.ShowSecond, size_Total, 512000.0, (double)num2);
+					double sizeNow = 1073741.824;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(512000.0, 10.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, 512000.0, 10.0);
 					this.progressBar1.Style = ProgressBarStyle.Blocks;
-					this.progressBar1.Value = num4;
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 2)
 				{
-					long num5 = 20L;
-					double num3 = 3221225.472;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num5);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num5);
-					this.progressBar1.Value = num4;
+					double sizeNow = 3221225.472;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 20.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 20.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 3)
 				{
-					long num6 = 30L;
-					double num3 = 10737418.24;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num6);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num6);
-					this.progressBar1.Value = num4;
+					double sizeNow = 10737418.24;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 30.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 30.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 4)
 				{
-					long num7 = 40L;
-					double num3 = 32212254.72;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num7);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num7);
-					this.progressBar1.Value = num4;
+					double sizeNow = 32212254.72;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 40.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 40.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 5)
 				{
-					long num8 = 50L;
-					double num3 = 85899345.92;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num8);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num8);
-					this.progressBar1.Value = num4;
+					double sizeNow = 85899345.92;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 50.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 50.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 6)
 				{
-					long num9 = 60L;
-					double num3 = 214748364.8;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num9);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num9);
-					this.progressBar1.Value = num4;
+					double sizeNow = 214748364.8;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 60.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 60.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 7)
 				{
-					long num10 = 70L;
-					double num3 = 536870912.0;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num10);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num10);
-					this.progressBar1.Value = num4;
+					double sizeNow = 536870912.0;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 70.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 70.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				if (this.count == 8)
 				{
-					long num11 = 80L;
-					double num3 = 1073741824.0;
-					int num4 = (int)((double)num3 * 100.0 / (double)size_Total);
-					this.panelSpeed1.SetSpeed((double)num3, (double)num11);
-					this.panelCount1.Start(this.ShowSecond, size_Total, (double)num3, (double)num11);
-					this.progressBar1.Value = num4;
+					double sizeNow = 1073741824.0;
+					int percent = (int)(sizeNow * 100.0 / (double)size_Total);
+					this.panelSpeed1.SetSpeed(sizeNow, 80.0);
+					this.panelCount1.Start(this.ShowSecond, size_Total, sizeNow, 80.0);
+					this.progressBar1.Value = percent;
 					return;
 				}
 				// The ninth tick fills the bar, stops the timer and closes the screen.
@@ -255,17 +246,17 @@ namespace MapUpdater.screens
 						TimeSpan timeSpan = DateTime.Now - this.StartTime;
 						long elapsedSecond = (long)timeSpan.TotalSeconds;
 						long size_Now = this.appSetting.downloadController.Size_Now;
-						long size_Total2 = this.appSetting.downloadController.Size_Total;
+						long size_Total = this.appSetting.downloadController.Size_Total;
 						// Percent done is truncated toward zero and capped at 100. For example,
 						// 300,000,000 of 1,200,000,000 bytes gives 25.
-						int num12 = (int)((double)size_Now * 100.0 / (double)size_Total2);
-						if (num12 > 100)
+						int percent = (int)((double)size_Now * 100.0 / (double)size_Total);
+						if (percent > 100)
 						{
-							num12 = 100;
+							percent = 100;
 						}
 						this.panelSpeed1.SetSpeed(size_Now, elapsedSecond);
-						this.panelCount1.Start(this.ShowSecond, size_Total2, size_Now, elapsedSecond);
-						this.progressBar1.Value = num12;
+						this.panelCount1.Start(this.ShowSecond, size_Total, size_Now, elapsedSecond);
+						this.progressBar1.Value = percent;
 						this.progressBar1.Style = ProgressBarStyle.Blocks;
 					}
 
@@ -274,12 +265,12 @@ namespace MapUpdater.screens
 					// finished. Any other value leaves the timer running for the next one-second
 					// tick.
 					int doneState = this.appSetting.downloadController.IsDone(ref causes);
-					if (doneState == 2)
+					if (doneState == DownloadFile.STATE_ERROR)
 					{
 						this.appSetting.downloadController.Cancel();
 						// A socket failure always goes to S503 and clears the retry count, so it
 						// never uses up the three retries.
-						if (!(causes == null) && causes.Equals("SocketException"))
+						if (causes != null && causes.Equals("SocketException"))
 						{
 							base.SetNextScreen("S503");
 							this.appSetting.DlRetryCount = 0;
@@ -292,16 +283,14 @@ namespace MapUpdater.screens
 						if (this.appSetting.DlRetryCount < 3)
 						{
 							base.SetNextScreen("S504");
-							AppSetting dlRetryCount = this.appSetting;
-							int num = dlRetryCount.DlRetryCount;
-							dlRetryCount.DlRetryCount = num + 1;
+							this.appSetting.DlRetryCount++;
 							return;
 						}
 						base.SetNextScreen("S505");
 						this.appSetting.DlRetryCount = 0;
 						return;
 					}
-					else if (doneState == 1)
+					else if (doneState == DownloadFile.STATE_DONE)
 					{
 						// Success stops the timer and clears the retry count.
 						base.SetNextScreen("S600");
@@ -350,7 +339,7 @@ namespace MapUpdater.screens
 				// This is the first three characters of ZMapInfoPath, e.g. "E:\" for "E:\a\b.xml",
 				// and every file name is prefixed with it. The path must be at least three
 				// characters long.
-				string s = this.appSetting.ZMapInfoPath.Substring(0, 3);
+				string driveRoot = this.appSetting.ZMapInfoPath.Substring(0, 3);
 				List<DownloadFile> list = new List<DownloadFile>();
 				if (this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.Download == "1")
 				{
@@ -374,7 +363,7 @@ namespace MapUpdater.screens
 								catch (Exception)
 								{
 								}
-								DownloadFile downloadFile = new DownloadFile(uriBuilder.Uri, s + this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.GroupN[i].FileName, size, this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.GroupN[i].MD5);
+								DownloadFile downloadFile = new DownloadFile(uriBuilder.Uri, driveRoot + this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.GroupN[i].FileName, size, this.appSetting._UpdateZMapInfoReq.NewMap.NotRight.GroupN[i].MD5);
 								list.Add(downloadFile);
 							}
 							catch (Exception)
@@ -400,7 +389,7 @@ namespace MapUpdater.screens
 								catch (Exception)
 								{
 								}
-								DownloadFile item = new DownloadFile(uriBuilder2.Uri, s + this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].FileName, size2, this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MD5);
+								DownloadFile item = new DownloadFile(uriBuilder2.Uri, driveRoot + this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].FileName, size2, this.appSetting._UpdateZMapInfoReq.NewMap.UseRight.GroupN[i].MD5);
 								list.Add(item);
 							}
 							catch (Exception)
@@ -426,7 +415,7 @@ namespace MapUpdater.screens
 								catch (Exception)
 								{
 								}
-								DownloadFile item2 = new DownloadFile(uriBuilder3.Uri, s + this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].FileName, size3, this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MD5);
+								DownloadFile item2 = new DownloadFile(uriBuilder3.Uri, driveRoot + this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].FileName, size3, this.appSetting._UpdateZMapInfoReq.NewMap.NotGR003.GroupN[i].MD5);
 								list.Add(item2);
 							}
 							catch (Exception)
@@ -454,7 +443,7 @@ namespace MapUpdater.screens
 								catch (Exception)
 								{
 								}
-								DownloadFile item3 = new DownloadFile(uriBuilder4.Uri, s + this.appSetting._UpdateZMapInfoReq.NewFile.FileN[i].FileName, size4, this.appSetting._UpdateZMapInfoReq.NewFile.FileN[i].MD5);
+								DownloadFile item3 = new DownloadFile(uriBuilder4.Uri, driveRoot + this.appSetting._UpdateZMapInfoReq.NewFile.FileN[i].FileName, size4, this.appSetting._UpdateZMapInfoReq.NewFile.FileN[i].MD5);
 								list.Add(item3);
 							}
 							catch (Exception)

@@ -113,7 +113,7 @@ namespace MapUpdater.screens
                 buttonLong1.Visible = true;
                 // 完了通知のステータスが e0100000 ならダウンロード完了
                 CheckSD act = new CheckSD();
-                String V = "";
+                String message = "";
 
                 // 最終チェックのためにファイルを1回削除する
                 act.DeleteXml( appSetting.SDMediaPath );
@@ -133,13 +133,13 @@ namespace MapUpdater.screens
                 appSetting.downloadController = null;
 
                 // 完了メッセージを表示する
-                if ( !appSetting._GetMessageRes.GetMessage( "S60002", ref V ) )
+                if ( !appSetting._GetMessageRes.GetMessage( "S60002", ref message ) )
                 {
-                    V = "SD カードに更新ファイルを書き込みました。\r\n\r\n"
+                    message = "SD カードに更新ファイルを書き込みました。\r\n\r\n"
                         + "ナビゲーションをアップデートしてください。";
                 }
 
-                textBox1.Text = V;
+                textBox1.Text = message;
             }
         }
 
